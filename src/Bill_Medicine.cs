@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Drawing;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 {

@@ -7,7 +7,7 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using Melvalix.Core;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 {

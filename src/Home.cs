@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Melvalix.Core;
+using Inteliska.Core;
 using DoctorsApplication.Properties;
 
 namespace DoctorsApplication
@@ -16,7 +16,7 @@ namespace DoctorsApplication
 
         private void Home_Load(object sender, EventArgs e)
         {
-            string pc = Settings.Default.PCType;
+            string pc = Properties.Settings.Default.PCType;
             string version = "Version " + Form1.app_version;
             if (pc != "") version += " (" + pc + ")";
             lblVersionNType.Text = version;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Melvalix.Core;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 {

@@ -15,7 +15,6 @@ namespace DoctorsApplication
     {
         private const string NewBillText = "[Bill No]";
         private const int Rows = 16;
-        private static readonly Color Teal;
 
         // ---------- Field helpers ----------
         private TextBox Tb(string prefix, int i)
@@ -347,9 +346,9 @@ namespace DoctorsApplication
         // ------------------------------------------------------------------
         private void BillForm_Load(object sender, EventArgs e)
         {
-            lblId.Text = Settings.Default.pid;
-            txtName.Text = Settings.Default.pname;
-            rtxtAddress.Text = Settings.Default.address;
+            lblId.Text = Properties.Settings.Default.pid;
+            txtName.Text = Properties.Settings.Default.pname;
+            rtxtAddress.Text = Properties.Settings.Default.address;
 
             SetEditMode(null);
 
@@ -379,8 +378,8 @@ namespace DoctorsApplication
             using (SqlConnection cn = new SqlConnection(connectionString))
             {
                 SqlCommand cmd = new SqlCommand(query, cn);
-                cmd.Parameters.AddWithValue("@ComplaintId", System.Convert.ToInt32(Settings.Default.cid));
-                cmd.Parameters.AddWithValue("@PatientId", System.Convert.ToInt32(Settings.Default.pid));
+                cmd.Parameters.AddWithValue("@ComplaintId", System.Convert.ToInt32(Properties.Settings.Default.cid));
+                cmd.Parameters.AddWithValue("@PatientId", System.Convert.ToInt32(Properties.Settings.Default.pid));
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dt);
             }
@@ -478,8 +477,8 @@ namespace DoctorsApplication
                                 "insert into [Bills] (BillId,ComplaintId,PatientId,BillDate,TotalAmount) "
                                 + "Values(@BillId,@ComplaintId,@PatientId,@BillDate,@TotalAmount)", cn, tx);
                             bl.Parameters.AddWithValue("@BillId", billId);
-                            bl.Parameters.AddWithValue("@ComplaintId", System.Convert.ToInt32(Settings.Default.cid));
-                            bl.Parameters.AddWithValue("@PatientId", System.Convert.ToInt32(Settings.Default.pid));
+                            bl.Parameters.AddWithValue("@ComplaintId", System.Convert.ToInt32(Properties.Settings.Default.cid));
+                            bl.Parameters.AddWithValue("@PatientId", System.Convert.ToInt32(Properties.Settings.Default.pid));
                             bl.Parameters.AddWithValue("@BillDate", dateTimePicker1.Value.Date);
                             bl.Parameters.AddWithValue("@TotalAmount", txtTotal.Text);
                             bl.ExecuteNonQuery();

@@ -5,7 +5,7 @@ namespace DoctorsApplication
     internal static class DatabaseUpdater
     {
         /*
-         * Schema upgrades are numbered and run in order by Melvalix.Core.SchemaMigrator.
+         * Schema upgrades are numbered and run in order by Inteliska.Core.SchemaMigrator.
          *
          * Everything here MUST be re-runnable.
          */
@@ -46,12 +46,12 @@ namespace DoctorsApplication
 
         public static void RunPendingMigrations(SqlConnection con)
         {
-            Melvalix.Core.SchemaMigrator.RunPending(con, Migrations);
+            Inteliska.Core.SchemaMigrator.RunPending(con, Migrations);
         }
 
         public static bool TryRunPendingMigrations()
         {
-            return Melvalix.Core.SchemaMigrator.TryRunPending(Migrations);
+            return Inteliska.Core.SchemaMigrator.TryRunPending(Migrations);
         }
     }
 }

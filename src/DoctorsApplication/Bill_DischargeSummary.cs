@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DoctorsApplication;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 {

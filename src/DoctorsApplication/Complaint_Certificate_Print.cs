@@ -97,7 +97,7 @@ namespace DoctorsApplication
 
         private void CertificatePrintForm_Load(object sender, EventArgs e)
         {
-            Settings st = Settings.Default;
+            Properties.Settings st = Properties.Settings.Default;
             String gender = (st.gender ?? "").Trim();
             if (gender == "M") { mr_mrs = "Mr."; he_she = "He"; his_her = "his"; }
             else { mr_mrs = "Mrs."; he_she = "She"; his_her = "her"; }
@@ -311,7 +311,7 @@ namespace DoctorsApplication
         /// </summary>
         private String BuildCertText(int kind)
         {
-            Settings st = Settings.Default;
+            Properties.Settings st = Properties.Settings.Default;
             String who = mr_mrs + " " + st.pname;
             String age = Convert.ToString(st.page).Replace(" ", "");
 
@@ -398,7 +398,7 @@ namespace DoctorsApplication
 
                     string sqldoctor = "select * from Doctors where DoctorId=@DoctorId";
                     SqlCommand scDoctor = new SqlCommand(sqldoctor, conn);
-                    scDoctor.Parameters.AddWithValue("@DoctorId", Settings.Default.selectedDoctorId);
+                    scDoctor.Parameters.AddWithValue("@DoctorId", Properties.Settings.Default.selectedDoctorId);
                     SqlDataAdapter sdaDoctor = new SqlDataAdapter();
                     sdaDoctor.SelectCommand = scDoctor; DataTable dtDoctor = new DataTable();
                     sdaDoctor.Fill(dtDoctor);
@@ -422,7 +422,7 @@ namespace DoctorsApplication
                     string PDFSaveLocation = null;
                     if (chkSavePDF.Checked)
                     {
-                        string DirectoryPath = Application.StartupPath + "\\PatientsFiles\\Patient_id_" + Settings.Default.pid + "\\Complaint_id_" + Settings.Default.cid;
+                        string DirectoryPath = Application.StartupPath + "\\PatientsFiles\\Patient_id_" + Properties.Settings.Default.pid + "\\Complaint_id_" + Properties.Settings.Default.cid;
                         if (!Directory.Exists(DirectoryPath))
                         {
                             Directory.CreateDirectory(DirectoryPath);

@@ -64,14 +64,14 @@ namespace DoctorsApplication
 
             try
             {
-                using (var cn = new System.Data.SqlClient.SqlConnection(Melvalix.Core.ConnectionHelper.GetConnectionString()))
+                using (var cn = new System.Data.SqlClient.SqlConnection(Inteliska.Core.ConnectionHelper.GetConnectionString()))
                 {
                     cn.Open();
                     using (var cmd = new System.Data.SqlClient.SqlCommand("select PasswordHash from Users where Username=@Username", cn))
                     {
                         cmd.Parameters.AddWithValue("@Username", "admin");
                         object o = cmd.ExecuteScalar();
-                        return o != null && o != DBNull.Value && Melvalix.Core.PasswordHasher.Verify(password, o.ToString());
+                        return o != null && o != DBNull.Value && Inteliska.Core.PasswordHasher.Verify(password, o.ToString());
                     }
                 }
             }
@@ -130,9 +130,9 @@ namespace DoctorsApplication
 
             // Joining several computers together (Main Computer hosting them) is a Pro/Max
             // feature - standalone users can still save their own settings, but can't go any further.
-            if ((SelectedPcType == "Server" || SelectedPcType == "Client") && !Melvalix.Core.LicenseTier.IsAtLeast("Pro"))
+            if ((SelectedPcType == "Server" || SelectedPcType == "Client") && !Inteliska.Core.LicenseTier.IsAtLeast("Pro"))
             {
-                Melvalix.Core.LicenseTier.RequirePro();
+                Inteliska.Core.LicenseTier.RequirePro();
                 return;
             }
 
@@ -184,7 +184,7 @@ namespace DoctorsApplication
                     return;
                 }
 
-                Melvalix.Core.SqlCredentialStore.Save(txtSqlPassword.Text);
+                Inteliska.Core.SqlCredentialStore.Save(txtSqlPassword.Text);
                 txtOutput.Text += "\r\n\r\nSaved. Please restart the application.";
                 MessageBox.Show("Saved. Please restart the application.", "Database Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -251,7 +251,7 @@ namespace DoctorsApplication
                 lblSqlPassword.Visible = true;
                 // What this computer already knows from a previous setup, so changing one small
                 // thing later doesn't mean re-typing the connection password from scratch.
-                txtSqlPassword.Text = Melvalix.Core.SqlCredentialStore.Load() ?? "";
+                txtSqlPassword.Text = Inteliska.Core.SqlCredentialStore.Load() ?? "";
             }
             else if (SelectedPcType == "Server")
             {
@@ -263,13 +263,13 @@ namespace DoctorsApplication
         private void RefreshServerInfoDisplay()
         {
             txtThisComputerName.Text = Environment.MachineName;
-            string password = Melvalix.Core.SqlCredentialStore.Load();
+            string password = Inteliska.Core.SqlCredentialStore.Load();
             txtThisComputerPassword.Text = string.IsNullOrEmpty(password) ? "Not generated yet - click Save." : password;
         }
 
         private void btnCopyPassword_Click(object sender, EventArgs e)
         {
-            string password = Melvalix.Core.SqlCredentialStore.Load();
+            string password = Inteliska.Core.SqlCredentialStore.Load();
             if (string.IsNullOrEmpty(password)) return;
             Clipboard.SetText(password);
             MessageBox.Show("Copied to clipboard.", "Database Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -281,7 +281,7 @@ namespace DoctorsApplication
             Properties.Settings.Default.PCType = "";
             Properties.Settings.Default.serverPCname = "";
             Properties.Settings.Default.Save();
-            Melvalix.Core.SqlCredentialStore.Clear();
+            Inteliska.Core.SqlCredentialStore.Clear();
 
             cmbPCType.Text = "";
             txtServerPCName.Text = "";
@@ -334,7 +334,7 @@ namespace DoctorsApplication
             // password, instead of only Windows-trusted logins.
             try
             {
-                Melvalix.Core.SqlServerSetup.EnableMixedMode();
+                Inteliska.Core.SqlServerSetup.EnableMixedMode();
                 txtOutput.Text += "\r\n\r\nStep 1: Configuring secure sign-in mode... Done.";
             }
             catch (Exception ex)
@@ -348,7 +348,7 @@ namespace DoctorsApplication
             // shown in this step's output so it can be written down and entered on each Other Computer.
             try
             {
-                string password = Melvalix.Core.SqlServerSetup.ResetSaPassword();
+                string password = Inteliska.Core.SqlServerSetup.ResetSaPassword();
                 txtOutput.Text += "\r\n\r\nStep 2: Generating a secure connection password... Done.";
                 txtOutput.Text += "\r\n\r\n    IMPORTANT - Connection Password for Other Computers: " + password;
                 txtOutput.Text += "\r\nWrite this down. Enter it in Database Settings on every Other Computer that connects to this Main Computer.";
@@ -362,7 +362,7 @@ namespace DoctorsApplication
         {
             try
             {
-                Melvalix.Core.SqlServerSetup.AddFirewallRule();
+                Inteliska.Core.SqlServerSetup.AddFirewallRule();
                 txtOutput.Text += "\r\n\r\nStep 5: Allowing Other Computers to connect securely... Done.";
             }
             catch (Exception ex)
@@ -374,7 +374,7 @@ namespace DoctorsApplication
         {
             try
             {
-                Melvalix.Core.SqlServerSetup.RemoveFirewallRule();
+                Inteliska.Core.SqlServerSetup.RemoveFirewallRule();
                 txtOutput.Text += "\r\n\r\nStep 4: Preparing network security settings... Done.";
             }
             catch (Exception ex)
@@ -388,7 +388,7 @@ namespace DoctorsApplication
             // connect to this one on the local network.
             try
             {
-                Melvalix.Core.SqlServerSetup.EnableTcpIp(cmbPCArchitecture.Text);
+                Inteliska.Core.SqlServerSetup.EnableTcpIp(cmbPCArchitecture.Text);
                 txtOutput.Text += "\r\n\r\nStep 3: Turning on network access for Other Computers... Done.";
             }
             catch (Exception ex)
@@ -410,7 +410,7 @@ namespace DoctorsApplication
             wasJustCreated = false;
             try
             {
-                wasJustCreated = Melvalix.Core.DatabaseRestore.EnsureServerDatabaseExists();
+                wasJustCreated = Inteliska.Core.DatabaseRestore.EnsureServerDatabaseExists();
                 if (wasJustCreated) txtOutput.Text += "\r\n\r\nDatabase created.";
                 return true;
             }
@@ -432,7 +432,7 @@ namespace DoctorsApplication
             try
             {
                 Action backupStarted = () => txtOutput.Text += "\r\n\r\nExisting data backed up. Restoring it into this computer's Main Computer database...";
-                Melvalix.Core.DatabaseRestore.ImportStandaloneDataToServer(backupStarted);
+                Inteliska.Core.DatabaseRestore.ImportStandaloneDataToServer(backupStarted);
                 txtOutput.Text += "\r\n\r\nImport Existing Data: Successful. Your previous patients, bills and reports are now on this Main Computer.";
                 MessageBox.Show("Import Existing Data: Successful. Your previous patients, bills and reports are now on this Main Computer.", "Database Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -7,7 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using ExcelDataReader;
-using Melvalix.Core;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 {

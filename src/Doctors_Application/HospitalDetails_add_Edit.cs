@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using Melvalix.Core;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Melvalix.Core;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 {

@@ -1,6 +1,3 @@
-using DoctorsApplication.QueryModel;
-using DoctorsApplication.Tools;
-using Inteliska.Core.Database;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,4 +1,4 @@
-using Melvalix.Core;
+using Inteliska.Core;
 using DoctorsApplication.Properties;
 using System;
 using System.ComponentModel;

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using Melvalix.Core;
+using Inteliska.Core;
 
 namespace DoctorsApplication
 
