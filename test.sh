@@ -11,4 +11,14 @@ for p in stubs/*/*.csproj src/DoctorsApplication.csproj tests/DoctorsApplication
 done
 
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$runner" tests/DoctorsApplication.Tests/bin/Debug/net48/DoctorsApplication.Tests.dll -noappdomain -parallel none "$@"
+results=$(mktemp)
+status=0
+xvfb-run -a mono "$runner" tests/DoctorsApplication.Tests/bin/Debug/net48/DoctorsApplication.Tests.dll -parallel none -xml "$results" "$@" || status=$?
+python3 - "$results" <<'PY' || status=1
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().find("assembly")
+total, failed, skipped = int(a.get("total")), int(a.get("failed")) + int(a.get("errors", 0)), int(a.get("skipped"))
+print(f"{total - failed - skipped} passed, {failed} failed, {skipped} skipped")
+PY
+rm -f "$results"
+exit $status
