@@ -128,9 +128,10 @@ namespace DoctorsApplication
             lblMessage.Visible = true;
         }
 
+        // Nothing is open yet: closing the login ends the program.
         private void btnClose_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            System.Environment.Exit(0);
         }
 
         private void Field_Paint(object sender, PaintEventArgs e)
@@ -286,7 +287,6 @@ namespace DoctorsApplication
             // cmbDoctor
             // 
             this.cmbDoctor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbDoctor.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cmbDoctor.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.cmbDoctor.Location = new System.Drawing.Point(24, 172);
             this.cmbDoctor.Name = "cmbDoctor";

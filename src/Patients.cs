@@ -333,15 +333,42 @@ namespace DoctorsApplication
 
             using (Form visit = new Form())
             {
+                Panel header = new Panel();
+                header.BackColor = Color.White;
+                header.Dock = DockStyle.Top;
+                header.Height = 56;
+                Label caption = new Label();
+                caption.AutoSize = true;
+                caption.Font = new Font("Segoe UI", 14F, FontStyle.Bold, GraphicsUnit.Point);
+                caption.ForeColor = Color.FromArgb(15, 23, 42);
+                caption.Location = new Point(24, 13);
+                caption.Text = "Visit #" + complaintId + "  -  " + Properties.Settings.Default.pname;
+                Button close = new Button();
+                close.BackColor = Color.FromArgb(220, 38, 38);
+                close.BackgroundImage = global::DoctorsApplication.Properties.Resources.delete1;
+                close.BackgroundImageLayout = ImageLayout.Center;
+                close.Cursor = Cursors.Hand;
+                close.Dock = DockStyle.Right;
+                close.FlatStyle = FlatStyle.Flat;
+                close.FlatAppearance.BorderSize = 0;
+                close.Width = 40;
+                close.UseVisualStyleBackColor = false;
+                close.Click += (s, e) => visit.Close();
+                header.Controls.Add(caption);
+                header.Controls.Add(close);
+
                 UserControl_Edit_Complaint edit = new UserControl_Edit_Complaint();
                 edit.Dock = DockStyle.Fill;
-                visit.Text = "Visit #" + complaintId + "  -  " + Properties.Settings.Default.pname;
-                visit.BackColor = Color.FromArgb(244, 247, 249);
-                visit.ClientSize = new Size(1040, 720);
-                visit.StartPosition = FormStartPosition.CenterScreen;
-                visit.WindowState = FormWindowState.Maximized;
-                visit.ShowInTaskbar = false;
                 visit.Controls.Add(edit);
+                visit.Controls.Add(header);
+
+                Rectangle area = Screen.PrimaryScreen.WorkingArea;
+                visit.BackColor = Color.FromArgb(244, 247, 249);
+                visit.FormBorderStyle = FormBorderStyle.None;
+                visit.ShowInTaskbar = false;
+                visit.Size = new Size(Math.Min(1060, area.Width), Math.Min(820, area.Height));
+                visit.StartPosition = FormStartPosition.CenterScreen;
+                visit.Text = caption.Text;
                 visit.ShowDialog();
             }
             LoadCases();
@@ -604,7 +631,6 @@ namespace DoctorsApplication
             this.txtAge.MaxLength = 3;
             this.txtAge.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Digits_KeyPress);
             this.cmbGender.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbGender.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cmbGender.Font = new System.Drawing.Font("Segoe UI", 11F);
             this.cmbGender.Items.AddRange(new object[] { "Male", "Female", "Other" });
             this.cmbGender.Location = new System.Drawing.Point(150, 130);

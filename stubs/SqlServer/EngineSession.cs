@@ -156,6 +156,7 @@ namespace SqlServerStandIn
                 catch (ReturnSignal) { stop = true; }
                 catch (Exception e) { error = Map(e); }
                 foreach (StatementResult r in sink) yield return r;
+                if (Environment.GetEnvironmentVariable("ENGINE_TRACE") != null) System.IO.File.AppendAllText(Environment.GetEnvironmentVariable("ENGINE_TRACE"), "[" + database + "] " + st.GetType().Name + " " + sql.Replace("\n", " ") + (parameters == null ? "" : " {" + string.Join(", ", parameters.Select(p => p.Name + "=" + p.Value + ":" + p.Type)) + "}") + (error != null ? "\n   ERROR " + error.Number + " " + error.Message : "") + "\n");
                 if (error != null) throw error;
                 if (stop) yield break;
             }

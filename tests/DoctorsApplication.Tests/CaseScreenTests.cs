@@ -14,7 +14,11 @@ namespace DoctorsApplication.Tests
     {
         readonly SqlServerFixture db;
 
-        public CaseScreenTests(SqlServerFixture db) { this.db = db; }
+        public CaseScreenTests(SqlServerFixture db)
+        {
+            this.db = db;
+            LicenseTests.EnsureSettings();
+        }
 
         [Fact]
         public void DayIsAddedAndItsNotesAndPrescriptionSaved()
@@ -85,6 +89,7 @@ namespace DoctorsApplication.Tests
             {
                 f.Show();
                 DataGridView g = Find<DataGridView>(f, "dgDays");
+                Console.WriteLine("DBG " + Complaint_Details.History(cid).Rows.Count + " " + g.DataSource + " " + g.Visible + " " + Properties.Settings.Default.cid + " " + cid);
                 Assert.Equal(2, g.Rows.Count);
                 Assert.Equal(new[] { "02/05/2024", "Cough", "Bronchitis", "BP 120/80", "Rs 200.00", "Outside medicines\r\nSyrup     (1)" }, Cells(g.Rows[0]));
                 Assert.Equal(new[] { "04/05/2024", "Better", "", "", "Rs 50.00", "Tests\r\nX-Ray" }, Cells(g.Rows[1]));

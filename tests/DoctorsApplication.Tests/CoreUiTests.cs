@@ -31,14 +31,15 @@ namespace DoctorsApplication.Tests
             var credentials = new Credentials_Add_Edit();
             try
             {
+                Func<string> hash = () => (string)Scalar("select PasswordHash from Users where Username = 'nurse'");
                 Assert.Null(credentials.AddLogin("nurse", "first", "first"));
+                Assert.True(PasswordHasher.Verify("first", hash()));
                 Assert.NotNull(credentials.AddLogin("nurse", "other", "other"));
                 Assert.NotNull(credentials.ChangePassword("nurse", "second", "secnod"));
                 Assert.Null(credentials.ChangePassword("nurse", "second", "second"));
 
-                string hash = (string)Scalar("select PasswordHash from Users where Username = 'nurse'");
-                Assert.True(PasswordHasher.Verify("second", hash));
-                Assert.False(PasswordHasher.Verify("first", hash));
+                Assert.True(PasswordHasher.Verify("second", hash()));
+                Assert.False(PasswordHasher.Verify("first", hash()));
             }
             finally
             {

@@ -17,7 +17,11 @@ namespace DoctorsApplication.Tests
     {
         readonly SqlServerFixture db;
 
-        public PrintingTests(SqlServerFixture db) { this.db = db; }
+        public PrintingTests(SqlServerFixture db)
+        {
+            this.db = db;
+            LicenseTests.EnsureSettings();   // the core library's settings, for ConnectionHelper
+        }
 
         [Fact]
         public void CertificateIsSavedAsPdfHoldingItsText()
