@@ -100,17 +100,23 @@ namespace Inteliska.Core
                 Exec(con, "CREATE DATABASE " + QuoteName(database));
             }
 
-            string script = File.ReadAllText(SchemaScriptPath());
             using (SqlConnection con = new SqlConnection(connectionString))
             {
                 con.Open();
-                foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-                {
-                    if (Regex.Replace(batch, @"--.*", "").Trim().Length == 0) continue;
-                    Exec(con, batch);
-                }
+                foreach (string batch in SchemaBatches()) Exec(con, batch);
             }
             return true;
+        }
+
+        // the schema script's batches (split on GO), leaving out the empty ones
+        internal static IEnumerable<string> SchemaBatches()
+        {
+            string script = File.ReadAllText(SchemaScriptPath());
+            foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+            {
+                if (Regex.Replace(batch, @"--.*", "").Trim().Length == 0) continue;
+                yield return batch;
+            }
         }
 
         // the schema script ships next to the program

@@ -62,14 +62,11 @@ namespace Inteliska.Core
         /// <summary>Deletes every row of the schema script's tables and puts back the rows the script adds, in one transaction.</summary>
         internal static void EmptyDatabase()
         {
-            string script = File.ReadAllText(ScriptPath());
             List<string> tables = new List<string>();
             List<string> seeds = new List<string>();
-            foreach (string batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+            foreach (string batch in ConnectionHelper.SchemaBatches())
             {
-                string sql = Regex.Replace(batch, @"--.*", "").Trim();
-                if (sql.Length == 0) continue;
-                Match create = Regex.Match(sql, @"^CREATE\s+TABLE\s+([\w\.\[\]]+)", RegexOptions.IgnoreCase);
+                Match create = Regex.Match(Regex.Replace(batch, @"--.*", "").Trim(), @"^CREATE\s+TABLE\s+([\w\.\[\]]+)", RegexOptions.IgnoreCase);
                 if (create.Success) tables.Add(create.Groups[1].Value);
                 else seeds.Add(batch);
             }
@@ -89,18 +86,6 @@ namespace Inteliska.Core
         private static void Exec(SqlConnection con, SqlTransaction transaction, string sql)
         {
             using (SqlCommand cmd = new SqlCommand(sql, con, transaction)) { cmd.CommandTimeout = 0; cmd.ExecuteNonQuery(); }
-        }
-
-        // the schema script ships next to the program
-        private static string ScriptPath()
-        {
-            string name = CoreConfig.Settings.SchemaScriptFileName;
-            foreach (string folder in new[] { AppDomain.CurrentDomain.BaseDirectory, Path.GetDirectoryName(typeof(FormatData).Assembly.Location) })
-            {
-                string path = Path.Combine(folder, name);
-                if (File.Exists(path)) return path;
-            }
-            throw new FileNotFoundException("The database script " + name + " was not found next to the program.", name);
         }
     }
 }

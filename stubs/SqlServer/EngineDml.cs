@@ -66,6 +66,7 @@ namespace SqlServerStandIn
             List<ColumnMeta> all = cols.Concat(rest).ToList();
             string head = "INSERT INTO " + Translator.Q(t.Name) + (all.Count > 0 ? " (" + string.Join(", ", all.Select(c => Translator.Q(c.Name))) + ")" : "");
             string sql;
+            List<string> firstRow = null;   // the first row's values, for the duplicate key message
             if (spec.InsertSource is ValuesInsertSource vs)
             {
                 var rows = new List<string>();
@@ -90,6 +91,7 @@ namespace SqlServerStandIn
                         }
                         foreach (ColumnMeta c in rest) vals.Add(Into(tr, DefaultOf(tr, c), c, t, "INSERT"));
                         rows.Add("(" + string.Join(", ", vals) + ")");
+                        if (firstRow == null) firstRow = vals;
                     }
                 sql = rows == null ? head + " DEFAULT VALUES" : head + " VALUES " + string.Join(", ", rows);
             }
@@ -117,7 +119,15 @@ namespace SqlServerStandIn
                     return n;
                 });
             }
-            catch (SqliteException e) { throw Constraint(e, t, "INSERT"); }
+            catch (SqliteException e)
+            {
+                throw Constraint(e, t, "INSERT", firstRow == null ? (Func<List<string>, string>)null : keys => string.Join(", ", keys.Select(k =>
+                {
+                    int i = all.FindIndex(c => c.Name.Equals(k, StringComparison.OrdinalIgnoreCase));
+                    object v = ScalarRaw("SELECT " + firstRow[i], tr);
+                    return v == null ? "<NULL>" : v is string text && !all[i].Type.IsDateLike ? text : Values.ToText(v, all[i].Type, all[i].Type.IsDateLike ? 121 : -1);
+                })));
+            }
         }
 
         // the UPDATE/DELETE target among the FROM clause's tables (by alias or name); else the target is added

@@ -171,7 +171,7 @@ namespace SqlServerStandIn
                     SqlType t = x.Type.Kind == SqlTypeKind.Decimal ? SqlType.Decimal(x.Type.Precision, 0) : x.Type.IsString ? SqlType.Float : x.Type;
                     return new X("tsql_math('" + name + "', " + x.Sql + ", NULL)", t);
                 }
-                case "POWER": { X x = A(0); return new X("tsql_math('POWER', " + x.Sql + ", " + A(1).Sql + ")", x.Type.IsExact && !x.Type.IsInteger ? x.Type : x.Type.IsInteger ? x.Type : SqlType.Float); }
+                case "POWER": { X x = A(0); return new X("tsql_math('POWER', " + x.Sql + ", " + A(1).Sql + ")", x.Type.IsExact ? x.Type : SqlType.Float); }
                 case "SQRT": case "EXP": case "LOG": case "LOG10": case "SQUARE": case "SIN": case "COS": case "TAN": case "ATAN":
                     return new X("tsql_math('" + name + "', " + A(0).Sql + ", " + (n > 1 ? A(1).Sql : "NULL") + ")", SqlType.Float);
                 case "SIGN": { X x = A(0); return new X("(CASE WHEN " + x.Sql + " > 0 THEN 1 WHEN " + x.Sql + " < 0 THEN -1 WHEN " + x.Sql + " = 0 THEN 0 END)", x.Type); }

@@ -95,11 +95,15 @@ namespace SqlServerStandIn
             }
         }
 
+        // read before each statement, so that the tsql_* functions never need to query while one runs
         void CheckSchema()
         {
-            if (schema == null) return;
-            long version = (long)ScalarRaw("PRAGMA schema_version") * 100000 + (long)ScalarRaw("PRAGMA user_version");
-            if (version != schema.Version || Engine.Generation(database) != schema.Generation) schema = null;
+            if (schema != null)
+            {
+                long version = (long)ScalarRaw("PRAGMA schema_version") * 100000 + (long)ScalarRaw("PRAGMA user_version");
+                if (version != schema.Version || Engine.Generation(database) != schema.Generation) schema = null;
+            }
+            if (schema == null) schema = Schema;
         }
 
         // after a change of the tables' definitions: other sessions see it by user_version
@@ -156,7 +160,6 @@ namespace SqlServerStandIn
                 catch (ReturnSignal) { stop = true; }
                 catch (Exception e) { error = Map(e); }
                 foreach (StatementResult r in sink) yield return r;
-                if (Environment.GetEnvironmentVariable("ENGINE_TRACE") != null) System.IO.File.AppendAllText(Environment.GetEnvironmentVariable("ENGINE_TRACE"), "[" + database + "] " + st.GetType().Name + " " + sql.Replace("\n", " ") + (parameters == null ? "" : " {" + string.Join(", ", parameters.Select(p => p.Name + "=" + p.Value + ":" + p.Type)) + "}") + (error != null ? "\n   ERROR " + error.Number + " " + error.Message : "") + "\n");
                 if (error != null) throw error;
                 if (stop) yield break;
             }
@@ -200,7 +203,8 @@ namespace SqlServerStandIn
         }
 
         // the error SQL Server gives for a broken constraint
-        SqlError Constraint(SqliteException e, TableMeta t, string verb)
+        // keyValue: the text of the values the statement tried for the given key columns, when known
+        SqlError Constraint(SqliteException e, TableMeta t, string verb, Func<List<string>, string> keyValue = null)
         {
             if (PendingError != null || e.SqliteErrorCode != 19) return Map(e);
             string m = Detail(e);
@@ -212,11 +216,14 @@ namespace SqlServerStandIn
                     if (!string.Equals(o.Table, t.Name, StringComparison.OrdinalIgnoreCase) || o.Cols == null) continue;
                     var oc = o.Cols.TrimStart('!').Split(',').ToList();
                     if (oc.Count != cols.Count || !oc.All(c => cols.Contains(c, StringComparer.OrdinalIgnoreCase))) continue;
+                    string dup = "";
+                    try { string v = keyValue == null ? null : keyValue(oc); if (v != null) dup = " The duplicate key value is (" + v + ")."; }
+                    catch (Exception) { }
                     if (o.Type == "PK" || o.Type == "UQ")
                         return new SqlError(2627, "Violation of " + (o.Type == "PK" ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint '" + o.Name
-                            + "'. Cannot insert duplicate key in object 'dbo." + t.Name + "'.", 14);
+                            + "'. Cannot insert duplicate key in object 'dbo." + t.Name + "'." + dup, 14);
                     if (o.Type == "IX")
-                        return new SqlError(2601, "Cannot insert duplicate key row in object 'dbo." + t.Name + "' with unique index '" + o.Name + "'.", 14);
+                        return new SqlError(2601, "Cannot insert duplicate key row in object 'dbo." + t.Name + "' with unique index '" + o.Name + "'." + dup, 14);
                 }
                 return new SqlError(2627, "Violation of PRIMARY KEY constraint. Cannot insert duplicate key in object 'dbo." + t.Name + "'.", 14);
             }

@@ -486,12 +486,12 @@ namespace SqlServerStandIn
                     SqlType t = ResultType(new List<X> { a }, b);
                     return new X("CASE WHEN " + Bool(iif.Predicate, sc) + " THEN " + Fit(a, t) + " ELSE " + Fit(b, t) + " END", t);
                 }
-                case CastCall cc: return Conversion(Expr(cc.Parameter, sc), DataType(cc.DataType, true), Values.Cast, null, true);
-                case ConvertCall cv: return Conversion(Expr(cv.Parameter, sc), DataType(cv.DataType, true), Values.Cast, cv.Style == null ? null : Expr(cv.Style, sc), true);
-                case TryCastCall tc: return Conversion(Expr(tc.Parameter, sc), DataType(tc.DataType, true), Values.Try, null, true);
-                case TryConvertCall tv: return Conversion(Expr(tv.Parameter, sc), DataType(tv.DataType, true), Values.Try, tv.Style == null ? null : Expr(tv.Style, sc), true);
-                case ParseCall pc: return Conversion(Expr(pc.StringValue, sc), DataType(pc.DataType, true), Values.Cast, null, true);
-                case TryParseCall tp: return Conversion(Expr(tp.StringValue, sc), DataType(tp.DataType, true), Values.Try, null, true);
+                case CastCall cc: return Conversion(Expr(cc.Parameter, sc), DataType(cc.DataType, true), Values.Cast, null);
+                case ConvertCall cv: return Conversion(Expr(cv.Parameter, sc), DataType(cv.DataType, true), Values.Cast, cv.Style == null ? null : Expr(cv.Style, sc));
+                case TryCastCall tc: return Conversion(Expr(tc.Parameter, sc), DataType(tc.DataType, true), Values.Try, null);
+                case TryConvertCall tv: return Conversion(Expr(tv.Parameter, sc), DataType(tv.DataType, true), Values.Try, tv.Style == null ? null : Expr(tv.Style, sc));
+                case ParseCall pc: return Conversion(Expr(pc.StringValue, sc), DataType(pc.DataType, true), Values.Cast, null);
+                case TryParseCall tp: return Conversion(Expr(tp.StringValue, sc), DataType(tp.DataType, true), Values.Try, null);
                 case LeftFunctionCall lf:
                 {
                     X s = Str(Expr(lf.Parameters[0], sc));
@@ -668,7 +668,7 @@ namespace SqlServerStandIn
         string Fit(X x, SqlType t)
         {
             if (x.IsNull) return "NULL";
-            if (x.Type.IsString != t.IsString || (t.IsDateLike && !x.Type.IsDateLike) || (x.Type.Kind == SqlTypeKind.UniqueIdentifier) != (t.Kind == SqlTypeKind.UniqueIdentifier && !x.Type.IsString))
+            if (x.Type.IsString != t.IsString || t.IsDateLike && !x.Type.IsDateLike)
                 return Cv(x, t);
             return x.Sql;
         }
@@ -681,9 +681,9 @@ namespace SqlServerStandIn
             return "tsql_cv(" + x.Sql + ", '" + dst + "', '" + x.Type + "', " + mode + ", " + style + ")";
         }
 
-        X Conversion(X x, SqlType dst, int mode, X style, bool explicitCast)
+        X Conversion(X x, SqlType dst, int mode, X style)
         {
-            if (x.IsNull) return new X("NULL", dst) { IsNull = false };
+            if (x.IsNull) return new X("NULL", dst);
             return new X(Cv(x, dst, mode, style == null ? "-1" : style.Sql), dst) { Nullable = x.Nullable || mode == Values.Try };
         }
 
@@ -809,7 +809,6 @@ namespace SqlServerStandIn
             SqlType ta = a.Type, tb = b.Type;
             if (ta.IsString && !tb.IsString && !tb.IsBinary) a = new X(Cv(a, tb), tb);
             else if (tb.IsString && !ta.IsString && !ta.IsBinary) b = new X(Cv(b, ta), ta);
-            else if (ta.IsDateLike && tb.Kind == SqlTypeKind.Time || tb.IsDateLike && ta.Kind == SqlTypeKind.Time) { }
         }
 
         static SqlError Unsupported(string what)

@@ -38,11 +38,7 @@ namespace DoctorsApplication.Tests
                 Properties.Settings.Default.PCType = "StandAlone";
                 CreateDatabase(server, "DoctorDB");
             }
-            catch
-            {
-                Dispose();
-                throw;
-            }
+            catch { Dispose(); throw; }
         }
 
         public int Port { get { return server.Port; } }

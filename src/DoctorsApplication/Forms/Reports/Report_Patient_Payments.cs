@@ -239,11 +239,13 @@ namespace DoctorsApplication
             this.dg.Dock = DockStyle.Fill;
             this.dg.EnableHeadersVisualStyles = false;
             this.dg.GridColor = Color.FromArgb(226, 232, 240);
+            this.dg.Location = new Point(0, 0);
             this.dg.Name = "dg";
             this.dg.ReadOnly = true;
             this.dg.RowHeadersVisible = false;
             this.dg.RowTemplate.Height = 34;
             this.dg.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dg.Size = new Size(1068, 520);
             this.dg.TabIndex = 0;
             this.dg.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dg_DataBindingComplete);
             // 
