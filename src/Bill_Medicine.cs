@@ -148,7 +148,7 @@ namespace DoctorsApplication
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
-            for (int i = Application.OpenForms.Count - 2; i >= 0; i--)
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             {
                 if (Application.OpenForms[i].Name == "GrayEffectForReceiptForm")
                 {
@@ -564,6 +564,7 @@ namespace DoctorsApplication
                 foreach (DataRow r in dt.Rows)
                     dgMedicines.Rows.Add(r[1].ToString().Trim(), r[2].ToString(), r[3].ToString(), "");
                 calculating = false;
+                dgMedicines.RefreshEdit();
 
                 Recalc();
                 SetEditMode(BillId);

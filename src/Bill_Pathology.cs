@@ -119,7 +119,7 @@ namespace DoctorsApplication
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
-            for (int i = Application.OpenForms.Count - 2; i >= 0; i--)
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             {
                 if (Application.OpenForms[i].Name == "GrayEffectForReceiptForm")
                 {
@@ -456,6 +456,7 @@ namespace DoctorsApplication
             foreach (DataRow r in dt.Rows)
                 dgTests.Rows.Add(r[0].ToString().Trim(), Money(Convert.ToDecimal(r[1])));
             calculating = false;
+            dgTests.RefreshEdit();      // a cell left in edit shows the bill's value, not the cleared one
 
             Recalc();
             SetEditMode(billId);

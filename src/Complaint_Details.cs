@@ -21,7 +21,7 @@ namespace DoctorsApplication
         private Label lblComplaint;
         private Label lblTotals;
         private Panel pnlLine0;
-        private DataGridView dgDays;
+        private Panel pnlDays;
         private Label lblEmpty;
         private Panel cardMain;
         private Label header;
@@ -78,14 +78,14 @@ namespace DoctorsApplication
             }
 
             DataTable view = new DataTable();
-            foreach (string c in new string[] { "Date", "Examination (OE)", "Diagnosis (DD)", "Vitals", "Fees", "Prescription" })
+            foreach (string c in new string[] { "Date", "Follow-up", "Examination", "Diagnosis", "Vitals", "Fees", "Prescription" })
                 view.Columns.Add(c, typeof(string));
 
             foreach (DataRow r in days.Rows)
             {
                 string date = r["cd_date"] == DBNull.Value ? "" : Convert.ToDateTime(r["cd_date"]).ToString("dd/MM/yyyy");
-                if (days.Columns.Contains("FollowUpDate") && r["FollowUpDate"] != DBNull.Value)
-                    date += "\r\nFollow-up " + Convert.ToDateTime(r["FollowUpDate"]).ToString("dd/MM/yyyy");
+                string follow = days.Columns.Contains("FollowUpDate") && r["FollowUpDate"] != DBNull.Value
+                    ? Convert.ToDateTime(r["FollowUpDate"]).ToString("dd/MM/yyyy") : "";
 
                 List<string> vit = new List<string>();
                 string bp = days.Columns.Contains("Vit_BP") ? Str(r["Vit_BP"]) : "";
@@ -102,7 +102,7 @@ namespace DoctorsApplication
                 List<PrescriptionItem> items;
                 rx.TryGetValue(Convert.ToInt32(r["ComplaintDetailsId"]), out items);
 
-                view.Rows.Add(date, Str(r["OE"]), Str(r["DD"]), string.Join("\r\n", vit.ToArray()), Rs(r["fees"]),
+                view.Rows.Add(date, follow, Str(r["OE"]), Str(r["DD"]), string.Join("   ·   ", vit.ToArray()), Rs(r["fees"]),
                     items == null ? "" : PrescriptionStore.ReadableText(items));
             }
             return view;
@@ -148,23 +148,62 @@ namespace DoctorsApplication
                 }
 
                 DataTable days = History(cid);
-                dgDays.DataSource = days;
-                dgDays.Columns[0].Width = 110;
-                dgDays.Columns[1].FillWeight = 150;
-                dgDays.Columns[2].FillWeight = 120;
-                dgDays.Columns[3].Width = 130;
-                dgDays.Columns[4].Width = 100;
-                dgDays.Columns[5].FillWeight = 180;
-                foreach (int i in new int[] { 0, 3, 4 }) dgDays.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                dgDays.Columns[4].DefaultCellStyle.Alignment = DataGridViewContentAlignment.TopRight;
-                dgDays.ClearSelection();
+                int y = 0;
+                foreach (DataRow r in days.Rows) y = AddDay(r, y);
                 lblEmpty.Visible = days.Rows.Count == 0;
-                dgDays.Visible = days.Rows.Count > 0;
+                pnlDays.Visible = days.Rows.Count > 0;
             }
             catch (Exception ex)
             {
                 AutoClosingMessageBox.Show(ex.Message, "Error", 5000);
             }
+        }
+
+        // one treatment day as a block of text: date and fee, measurements, notes and prescription
+        int AddDay(DataRow r, int y)
+        {
+            int w = pnlDays.ClientSize.Width - 24;
+            Panel day = new Panel();
+            day.BackColor = Color.White;
+            day.Width = w;
+
+            Label date = Text_("", 10.5F, FontStyle.Bold, Navy, 0, 10);
+            date.Text = Str(r["Date"]) + (Str(r["Follow-up"]).Length > 0 ? "      Follow-up " + Str(r["Follow-up"]) : "");
+            Label fee = Text_("", 10F, FontStyle.Bold, Teal, 0, 10);
+            fee.Text = "Fee " + Str(r["Fees"]);
+            fee.Left = w - fee.PreferredWidth;
+            day.Controls.Add(date);
+            day.Controls.Add(fee);
+
+            int top = 36;
+            foreach (string[] part in new string[][] { new string[] { "", "Vitals" },
+                new string[] { "EXAMINATION", "Examination" }, new string[] { "DIAGNOSIS", "Diagnosis" }, new string[] { "PRESCRIPTION", "Prescription" } })
+            {
+                string text = Str(r[part[1]]);
+                if (text.Length == 0) continue;
+                if (part[0].Length > 0)
+                {
+                    Label cap = Text_("", 8.5F, FontStyle.Bold, Muted, 0, top);
+                    cap.Text = part[0];
+                    day.Controls.Add(cap);
+                    top += 20;
+                }
+                Label l = Text_("", 9.5F, FontStyle.Regular, part[0].Length > 0 ? Navy : Muted, 0, top);
+                l.AutoSize = false;
+                l.Text = text;
+                l.Size = new Size(w, l.GetPreferredSize(new Size(w, 0)).Height);
+                day.Controls.Add(l);
+                top += l.Height + 10;
+            }
+
+            Panel line = new Panel();
+            line.BackColor = Color.FromArgb(226, 232, 240);
+            line.SetBounds(0, top + 4, w, 1);
+            day.Controls.Add(line);
+
+            day.SetBounds(0, y + pnlDays.AutoScrollPosition.Y, w, top + 5);
+            pnlDays.Controls.Add(day);
+            return y + day.Height + 6;
         }
 
         static Label Text_(string name, float size, FontStyle style, Color color, int x, int y)
@@ -190,14 +229,13 @@ namespace DoctorsApplication
             this.lblComplaint.Size = new Size(928, 20);
             this.lblTotals = Text_("lblTotals", 9.5F, FontStyle.Bold, Teal, 22, 88);
             this.pnlLine0 = new Panel();
-            this.dgDays = new DataGridView();
+            this.pnlDays = new Panel();
             this.lblEmpty = Text_("lblEmpty", 10.5F, FontStyle.Regular, Muted, 0, 0);
             this.cardMain = new Panel();
             this.header = Text_("header", 14F, FontStyle.Bold, Navy, 24, 13);
             this.btnClose = new Button();
             this.pnlHeaderLine = new Panel();
             this.panel1 = new Panel();
-            ((System.ComponentModel.ISupportInitialize)(this.dgDays)).BeginInit();
             this.cardMain.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -209,47 +247,14 @@ namespace DoctorsApplication
             this.pnlLine0.Name = "pnlLine0";
             this.pnlLine0.Size = new Size(928, 1);
             // 
-            // dgDays
+            // pnlDays
             // 
-            DataGridViewCellStyle head = new DataGridViewCellStyle();
-            head.BackColor = Color.FromArgb(248, 250, 252);
-            head.Font = new Font("Segoe UI", 9F, FontStyle.Bold);
-            head.ForeColor = Muted;
-            head.Padding = new Padding(6, 0, 0, 0);
-            head.SelectionBackColor = head.BackColor;
-            head.SelectionForeColor = Muted;
-            DataGridViewCellStyle cell = new DataGridViewCellStyle();
-            cell.Alignment = DataGridViewContentAlignment.TopLeft;
-            cell.BackColor = Color.White;
-            cell.Font = new Font("Segoe UI", 9.5F);
-            cell.ForeColor = Navy;
-            cell.Padding = new Padding(6, 6, 6, 6);
-            cell.SelectionBackColor = Color.FromArgb(224, 242, 240);
-            cell.SelectionForeColor = Navy;
-            cell.WrapMode = DataGridViewTriState.True;
-            this.dgDays.AllowUserToAddRows = false;
-            this.dgDays.AllowUserToDeleteRows = false;
-            this.dgDays.AllowUserToResizeRows = false;
-            this.dgDays.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgDays.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
-            this.dgDays.BackgroundColor = Color.White;
-            this.dgDays.BorderStyle = BorderStyle.None;
-            this.dgDays.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
-            this.dgDays.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
-            this.dgDays.ColumnHeadersDefaultCellStyle = head;
-            this.dgDays.ColumnHeadersHeight = 36;
-            this.dgDays.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dgDays.DefaultCellStyle = cell;
-            this.dgDays.EnableHeadersVisualStyles = false;
-            this.dgDays.GridColor = Color.FromArgb(226, 232, 240);
-            this.dgDays.Location = new Point(20, 124);
-            this.dgDays.MultiSelect = false;
-            this.dgDays.Name = "dgDays";
-            this.dgDays.ReadOnly = true;
-            this.dgDays.RowHeadersVisible = false;
-            this.dgDays.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgDays.Size = new Size(928, 456);
-            this.dgDays.TabIndex = 1;
+            this.pnlDays.AutoScroll = true;
+            this.pnlDays.BackColor = Color.White;
+            this.pnlDays.Location = new Point(20, 128);
+            this.pnlDays.Name = "pnlDays";
+            this.pnlDays.Size = new Size(940, 456);
+            this.pnlDays.TabIndex = 1;
             // 
             // lblEmpty
             // 
@@ -268,7 +273,7 @@ namespace DoctorsApplication
             this.cardMain.Controls.Add(this.lblComplaint);
             this.cardMain.Controls.Add(this.lblTotals);
             this.cardMain.Controls.Add(this.pnlLine0);
-            this.cardMain.Controls.Add(this.dgDays);
+            this.cardMain.Controls.Add(this.pnlDays);
             this.cardMain.Controls.Add(this.lblEmpty);
             this.cardMain.Location = new Point(16, 72);
             this.cardMain.Name = "cardMain";
@@ -326,7 +331,6 @@ namespace DoctorsApplication
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Visit History";
             this.Load += new EventHandler(this.Complaint_Details_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.dgDays)).EndInit();
             this.cardMain.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -1190,6 +1190,7 @@ namespace DoctorsApplication
             ShowGray();
             Complaint_Bills_Print f = new Complaint_Bills_Print();
             f.ShowDialog();
+            LoadComplaint();             // the bills are part of the total fees
         }
 
         void lnkPayments_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -232,7 +232,7 @@ namespace DoctorsApplication
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
-            for (int i = Application.OpenForms.Count - 2; i >= 0; i--)
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             {
                 if (Application.OpenForms[i].Name == "GrayEffectForReceiptForm")
                 {

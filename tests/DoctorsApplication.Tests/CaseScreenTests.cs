@@ -17,7 +17,6 @@ namespace DoctorsApplication.Tests
         public CaseScreenTests(SqlServerFixture db)
         {
             this.db = db;
-            LicenseTests.EnsureSettings();
         }
 
         [Fact]
@@ -88,11 +87,10 @@ namespace DoctorsApplication.Tests
             using (Complaint_Details f = new Complaint_Details())
             {
                 f.Show();
-                DataGridView g = Find<DataGridView>(f, "dgDays");
-                Console.WriteLine("DBG " + Complaint_Details.History(cid).Rows.Count + " " + g.DataSource + " " + g.Visible + " " + Properties.Settings.Default.cid + " " + cid);
-                Assert.Equal(2, g.Rows.Count);
-                Assert.Equal(new[] { "02/05/2024", "Cough", "Bronchitis", "BP 120/80", "Rs 200.00", "Outside medicines\r\nSyrup     (1)" }, Cells(g.Rows[0]));
-                Assert.Equal(new[] { "04/05/2024", "Better", "", "", "Rs 50.00", "Tests\r\nX-Ray" }, Cells(g.Rows[1]));
+                Control[] days = Find<Panel>(f, "pnlDays").Controls.Cast<Control>().ToArray();
+                Assert.Equal(2, days.Length);
+                Assert.Equal("02/05/2024|Fee Rs 200.00|BP 120/80|EXAMINATION|Cough|DIAGNOSIS|Bronchitis|PRESCRIPTION|Outside medicines\r\nSyrup     (1)|", Texts(days[0]));
+                Assert.Equal("04/05/2024|Fee Rs 50.00|EXAMINATION|Better|PRESCRIPTION|Tests\r\nX-Ray|", Texts(days[1]));
             }
         }
 
@@ -144,7 +142,7 @@ namespace DoctorsApplication.Tests
 
         static T Find<T>(Control parent, string name) where T : Control { return (T)parent.Controls.Find(name, true)[0]; }
 
-        static string[] Cells(DataGridViewRow r) { return r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray(); }
+        static string Texts(Control day) { return string.Join("|", day.Controls.Cast<Control>().Select(c => c.Text)); }
 
         SqlConnection Open()
         {

@@ -22,16 +22,6 @@ namespace DoctorsApplication.Tests
         public CoreDataTests(SqlServerFixture db)
         {
             this.db = db;
-            if (CoreConfig.Settings == null)
-                CoreConfig.Initialize(new CoreSettings
-                {
-                    DatabaseName = "DoctorDB", StandaloneConnectionName = Standalone, MultiPcConnectionName = MultiPc,
-                    CredentialFileName = "sqlcred_doctors.dat", SchemaScriptFileName = "doctorapplicationdb_script.sql",
-                    FolderPrefix = "DoctorApplication-", ProductName = "Doctor Application",
-                    PcType = () => Properties.Settings.Default.PCType,
-                    ServerPcName = () => Properties.Settings.Default.serverPCname,
-                    StorageLocation = () => Properties.Settings.Default.StorageLocation
-                });
             credentialFile = Path.Combine(CoreConfig.MachineDataFolder, CoreConfig.Settings.CredentialFileName);
             credential = File.Exists(credentialFile) ? File.ReadAllBytes(credentialFile) : null;
         }

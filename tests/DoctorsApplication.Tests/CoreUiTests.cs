@@ -13,7 +13,6 @@ namespace DoctorsApplication.Tests
     {
         public CoreUiTests(SqlServerFixture db)
         {
-            LicenseTests.EnsureSettings();
         }
 
         static object Scalar(string sql)

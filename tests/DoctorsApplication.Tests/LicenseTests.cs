@@ -13,7 +13,7 @@ namespace DoctorsApplication.Tests
 
         public LicenseTests()
         {
-            EnsureSettings();
+            SqlServerFixture.ConfigureCore();
             LicenseManager.Evaluate();   // the first start on a new computer makes the record
             trialRecord = File.ReadAllBytes(LicenseManager.TrialFilePath);
         }
@@ -22,22 +22,6 @@ namespace DoctorsApplication.Tests
         {
             File.WriteAllBytes(LicenseManager.TrialFilePath, trialRecord);
             LicenseManager.Evaluate();
-        }
-
-        internal static void EnsureSettings()
-        {
-            if (CoreConfig.Settings == null)
-                CoreConfig.Initialize(new CoreSettings
-                {
-                    DatabaseName = "DoctorDB", StandaloneConnectionName = SqlServerFixture.StandaloneName,
-                    MultiPcConnectionName = SqlServerFixture.MultiPcName, CredentialFileName = "sqlcred_doctors.dat",
-                    SchemaScriptFileName = "doctorapplicationdb_script.sql", FolderPrefix = "DoctorApplication-",
-                    ProductName = "Doctor Application",
-                    PcType = () => Properties.Settings.Default.PCType,
-                    ServerPcName = () => Properties.Settings.Default.serverPCname,
-                    StorageLocation = () => Properties.Settings.Default.StorageLocation
-                });
-            if (CoreConfig.Settings.LicenseFileName == null) CoreConfig.Settings.LicenseFileName = "license_doctorapplication.dat";
         }
 
         [Fact]

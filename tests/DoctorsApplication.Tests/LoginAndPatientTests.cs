@@ -17,16 +17,6 @@ namespace DoctorsApplication.Tests
         public LoginAndPatientTests(SqlServerFixture db)
         {
             this.db = db;
-            if (CoreConfig.Settings == null)
-                CoreConfig.Initialize(new CoreSettings
-                {
-                    DatabaseName = "DoctorDB", StandaloneConnectionName = SqlServerFixture.StandaloneName,
-                    MultiPcConnectionName = SqlServerFixture.MultiPcName, CredentialFileName = "sqlcred_doctors.dat",
-                    SchemaScriptFileName = "doctorapplicationdb_script.sql", ProductName = "Doctor Application",
-                    PcType = () => Properties.Settings.Default.PCType,
-                    ServerPcName = () => Properties.Settings.Default.serverPCname,
-                    StorageLocation = () => Properties.Settings.Default.StorageLocation
-                });
         }
 
         object Scalar(string sql)

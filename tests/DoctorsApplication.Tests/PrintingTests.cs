@@ -20,7 +20,6 @@ namespace DoctorsApplication.Tests
         public PrintingTests(SqlServerFixture db)
         {
             this.db = db;
-            LicenseTests.EnsureSettings();   // the core library's settings, for ConnectionHelper
         }
 
         [Fact]

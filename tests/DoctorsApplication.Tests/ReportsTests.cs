@@ -21,7 +21,6 @@ namespace DoctorsApplication.Tests
         public ReportsTests(SqlServerFixture db)
         {
             this.db = db;
-            LicenseTests.EnsureSettings();
         }
 
         [Fact]

@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using Inteliska.Core;
 using Xunit;
 
 namespace DoctorsApplication.Tests
@@ -30,6 +31,7 @@ namespace DoctorsApplication.Tests
 
         public SqlServerFixture()
         {
+            ConfigureCore();
             server = StartServer(SaPassword);
             try
             {
@@ -39,6 +41,22 @@ namespace DoctorsApplication.Tests
                 CreateDatabase(server, "DoctorDB");
             }
             catch { Dispose(); throw; }
+        }
+
+        /// <summary>the core library's settings, as Program.Main gives them</summary>
+        internal static void ConfigureCore()
+        {
+            if (CoreConfig.Settings == null)
+                CoreConfig.Initialize(new CoreSettings
+                {
+                    DatabaseName = "DoctorDB", StandaloneConnectionName = StandaloneName,
+                    MultiPcConnectionName = MultiPcName, CredentialFileName = "sqlcred_doctors.dat",
+                    SchemaScriptFileName = "doctorapplicationdb_script.sql", FolderPrefix = "DoctorApplication-",
+                    ProductName = "Doctor Application", LicenseFileName = "license_doctorapplication.dat",
+                    PcType = () => Properties.Settings.Default.PCType,
+                    ServerPcName = () => Properties.Settings.Default.serverPCname,
+                    StorageLocation = () => Properties.Settings.Default.StorageLocation
+                });
         }
 
         public int Port { get { return server.Port; } }
