@@ -221,24 +221,6 @@ namespace SqlServerStandIn
             return WithMaster(c => Scalar(c, "SELECT name FROM __databases WHERE id = $i", new object[] { "$i", (long)id }));
         }
 
-        internal List<KeyValuePair<string, int>> Databases()
-        {
-            var list = new List<KeyValuePair<string, int>>();
-            WithMaster(c =>
-            {
-                using (var cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = "SELECT name, id, file FROM __databases ORDER BY id";
-                    using (var r = cmd.ExecuteReader())
-                        while (r.Read())
-                            if (File.Exists(Path.Combine(dir, r.GetString(2)))) list.Add(new KeyValuePair<string, int>(r.GetString(0), (int)r.GetInt64(1)));
-                }
-                return 0;
-            });
-            for (int i = 1; i < SystemDatabases.Length; i++) list.Insert(i, new KeyValuePair<string, int>(SystemDatabases[i], i + 1));
-            return list;
-        }
-
         internal int Generation(string name)
         {
             lock (gate) { int g; return generations.TryGetValue(name, out g) ? g : 0; }

@@ -46,7 +46,7 @@ namespace SqlServerStandIn
             InsertSpecification spec = st.InsertSpecification;
             NamedTableReference target = Target(spec);
             var tr = new Translator(this, ctx);
-            string with = tr.Ctes(st.WithCtesAndXmlNamespaces);
+            Translator.NoCtes(st.WithCtesAndXmlNamespaces);
             TableMeta t = tr.TableOf(target.SchemaObject);
             var cols = new List<ColumnMeta>();
             if (spec.Columns.Count > 0)
@@ -58,9 +58,9 @@ namespace SqlServerStandIn
                     if (cols.Contains(m)) throw new SqlError(264, "The column name '" + m.Name + "' is specified more than once in the SET clause or column list of an INSERT. A column cannot be assigned more than one value in the same clause. Modify the clause to make sure that a column is updated only once. If this clause updates columns in a view, column name '" + m.Name + "' may appear twice in the view definition.");
                     cols.Add(m);
                 }
-            else cols.AddRange(t.Columns.Where(c => !c.Identity || identityInsert.Contains(t.Name)));
+            else cols.AddRange(t.Columns.Where(c => !c.Identity));
             ColumnMeta ident = t.IdentityColumn;
-            if (ident != null && cols.Contains(ident) && !identityInsert.Contains(t.Name))
+            if (ident != null && cols.Contains(ident))
                 throw new SqlError(544, "Cannot insert explicit value for identity column in table '" + t.Name + "' when IDENTITY_INSERT is set to OFF.");
             List<ColumnMeta> rest = t.Columns.Where(c => !c.Identity && !cols.Contains(c)).ToList();
             List<ColumnMeta> all = cols.Concat(rest).ToList();
@@ -114,7 +114,7 @@ namespace SqlServerStandIn
             {
                 return Atomic(true, () =>
                 {
-                    int n = NonQuery(with + sql, tr);
+                    int n = NonQuery(sql, tr);
                     if (ident != null && n > 0) LastIdentity = ScalarRaw("SELECT last_insert_rowid()");
                     return n;
                 });
@@ -150,7 +150,7 @@ namespace SqlServerStandIn
             UpdateSpecification spec = st.UpdateSpecification;
             NamedTableReference target = Target(spec);
             var tr = new Translator(this, ctx);
-            string with = tr.Ctes(st.WithCtesAndXmlNamespaces);
+            Translator.NoCtes(st.WithCtesAndXmlNamespaces);
             var sc = new Scope();
             string from = null;
             Source src;
@@ -202,7 +202,7 @@ namespace SqlServerStandIn
                     + " FROM (SELECT " + src.Ref + ".rowid AS \"__rid\"" + string.Concat(values.Select((v, i) => ", " + v + " AS \"__v" + i + "\""))
                     + " FROM " + from + where + top + ") AS \"__s\" WHERE " + Translator.Q(t.Name) + ".rowid = \"__s\".\"__rid\"";
             }
-            try { return Atomic(true, () => NonQuery(with + sql, tr)); }
+            try { return Atomic(true, () => NonQuery(sql, tr)); }
             catch (SqliteException e) { throw Constraint(e, t, "UPDATE"); }
         }
 
@@ -211,7 +211,7 @@ namespace SqlServerStandIn
             DeleteSpecification spec = st.DeleteSpecification;
             NamedTableReference target = Target(spec);
             var tr = new Translator(this, ctx);
-            string with = tr.Ctes(st.WithCtesAndXmlNamespaces);
+            Translator.NoCtes(st.WithCtesAndXmlNamespaces);
             var sc = new Scope();
             string from = null;
             Source src;
@@ -233,7 +233,7 @@ namespace SqlServerStandIn
             string sql = from == null && top.Length == 0
                 ? "DELETE FROM " + Translator.Q(t.Name) + where
                 : "DELETE FROM " + Translator.Q(t.Name) + " WHERE rowid IN (SELECT " + src.Ref + ".rowid FROM " + (from ?? Translator.Q(t.Name)) + where + top + ")";
-            try { return Atomic(true, () => NonQuery(with + sql, tr)); }
+            try { return Atomic(true, () => NonQuery(sql, tr)); }
             catch (SqliteException e) { throw Constraint(e, t, "DELETE"); }
         }
     }

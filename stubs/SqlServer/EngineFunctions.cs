@@ -230,12 +230,6 @@ namespace SqlServerStandIn
                 }
                 case "DATABASEPROPERTYEX":
                     return new X("CASE WHEN tsql_db_id(" + A(0).Sql + ") IS NULL THEN NULL ELSE 'ONLINE' END", SqlType.NVarChar(128));
-                case "ERROR_MESSAGE": return new X(ctx.Caught == null ? "NULL" : Lit(ctx.Caught.Message), SqlType.NVarChar(4000));
-                case "ERROR_NUMBER": return new X(ctx.Caught == null ? "NULL" : ctx.Caught.Number.ToString(Inv), SqlType.Int);
-                case "ERROR_SEVERITY": return new X(ctx.Caught == null ? "NULL" : ctx.Caught.Class.ToString(Inv), SqlType.Int);
-                case "ERROR_STATE": return new X(ctx.Caught == null ? "NULL" : ctx.Caught.State.ToString(Inv), SqlType.Int);
-                case "ERROR_LINE": return new X(ctx.Caught == null ? "NULL" : "1", SqlType.Int);
-                case "ERROR_PROCEDURE": return new X("NULL", SqlType.NVarChar(128));
                 case "XACT_STATE": return new X(session.TranCount > 0 ? "1" : "0", new SqlType(SqlTypeKind.SmallInt));
             }
             throw new SqlError(195, "'" + name.ToLowerInvariant() + "' is not a recognized built-in function name.");
@@ -410,7 +404,6 @@ namespace SqlServerStandIn
                 }
                 catch (ArgumentOutOfRangeException) { throw new SqlError(289, "Cannot construct data type date, some of the arguments have values which are not valid."); }
             }, true);
-            F("tsql_typeinfo", a => a[0] == null ? null : SchemaCache.TypeInfo((string)a[0], (string)a[1]), true);
             if (s == null) return;
             F("tsql_db_id", a => a[0] == null ? null : (object)s.Engine.DatabaseId(Str(a[0])), false);
             F("tsql_db_name", a => a[0] == null ? null : s.Engine.DatabaseName((int)Convert.ToInt64(a[0], Inv)), false);

@@ -14,13 +14,11 @@ namespace SqlServerStandIn
 {
     sealed class Variable { public SqlType Type; public object Value; }
 
-    // what a batch keeps: its text, its variables, the error a CATCH block handles
+    // what a batch keeps: its text and its variables
     sealed class BatchContext
     {
         public readonly string Text;
         public readonly Dictionary<string, Variable> Vars = new Dictionary<string, Variable>(StringComparer.OrdinalIgnoreCase);
-        public SqlError Caught;
-        public int LastError;
         public BatchContext(string text) { Text = text; }
 
         public Variable Get(string name)
@@ -31,9 +29,6 @@ namespace SqlServerStandIn
         }
     }
 
-    sealed class ReturnSignal : Exception { }
-    sealed class LoopSignal : Exception { public bool Break; }
-
     public sealed partial class Session : IDisposable
     {
         internal readonly Engine Engine;
@@ -43,8 +38,6 @@ namespace SqlServerStandIn
         string database, file;
         SchemaCache schema;
         bool noCount;
-        readonly HashSet<string> identityInsert = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        readonly HashSet<string> savepoints = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         internal int TranCount;
         internal string DateFormat = "mdy";
         internal object LastIdentity;
@@ -154,14 +147,11 @@ namespace SqlServerStandIn
             {
                 var sink = new List<StatementResult>();
                 SqlError error = null;
-                bool stop = false;
                 PendingError = null;
                 try { Run(st, ctx, sink); }
-                catch (ReturnSignal) { stop = true; }
                 catch (Exception e) { error = Map(e); }
                 foreach (StatementResult r in sink) yield return r;
                 if (error != null) throw error;
-                if (stop) yield break;
             }
         }
 
@@ -342,7 +332,6 @@ namespace SqlServerStandIn
             if (TranCount > 0) Rollback();
             noCount = false;
             DateFormat = "mdy";
-            identityInsert.Clear();
         }
 
         public void Dispose()
@@ -370,34 +359,6 @@ namespace SqlServerStandIn
                     else if (s.ElseStatement != null) Run(s.ElseStatement, ctx, sink);
                     return;
                 case BeginEndBlockStatement s: foreach (TSqlStatement x in s.StatementList.Statements) Run(x, ctx, sink); return;
-                case WhileStatement s:
-                    while (Condition(s.Predicate, ctx))
-                    {
-                        try { Run(s.Statement, ctx, sink); }
-                        catch (LoopSignal l) { if (l.Break) break; }
-                    }
-                    return;
-                case BreakStatement _: throw new LoopSignal { Break = true };
-                case ContinueStatement _: throw new LoopSignal();
-                case ReturnStatement _: throw new ReturnSignal();
-                case TryCatchStatement s:
-                    try { foreach (TSqlStatement x in s.TryStatements.Statements) Run(x, ctx, sink); }
-                    catch (Exception e) when (!(e is ReturnSignal) && !(e is LoopSignal))
-                    {
-                        ctx.Caught = Map(e);
-                        ctx.LastError = ctx.Caught.Number;
-                        foreach (TSqlStatement x in s.CatchStatements.Statements) Run(x, ctx, sink);
-                    }
-                    return;
-                case ThrowStatement s:
-                    if (s.ErrorNumber == null)
-                    {
-                        if (ctx.Caught == null) throw new SqlError(10704, "To rethrow an error, a THROW statement must be used inside a CATCH block.");
-                        throw ctx.Caught;
-                    }
-                    throw new SqlError((int)Convert.ToInt64(Eval(s.ErrorNumber, ctx)), Convert.ToString(Eval(s.Message, ctx))) { State = (byte)Convert.ToInt64(Eval(s.State, ctx)) };
-                case RaiseErrorStatement s: RaiseError(s, ctx); return;
-                case PrintStatement _: return;
                 case DeclareVariableStatement s:
                     foreach (DeclareVariableElement d in s.Declarations)
                     {
@@ -420,14 +381,6 @@ namespace SqlServerStandIn
                 case PredicateSetStatement s:
                     if ((s.Options & SetOptions.NoCount) != 0) noCount = s.IsOn;
                     return;
-                case SetIdentityInsertStatement s:
-                {
-                    TableMeta t = new Translator(this, ctx).TableOf(s.Table);
-                    if (t.IdentityColumn == null)
-                        throw new SqlError(8106, "Table '" + t.Name + "' does not have the identity property. Cannot perform SET operation.");
-                    if (s.IsOn) identityInsert.Add(t.Name); else identityInsert.Remove(t.Name);
-                    return;
-                }
                 case SetCommandStatement s:
                     foreach (SetCommand c in s.Commands)
                         if (c is GeneralSetCommand g && g.CommandType == GeneralSetCommandType.DateFormat)
@@ -438,24 +391,13 @@ namespace SqlServerStandIn
                             DateFormat = f;
                         }
                     return;
+                case SetIdentityInsertStatement _: goto default;
                 case SetTransactionIsolationLevelStatement _: case SetOnOffStatement _:
                 case SetRowCountStatement _: case SetTextSizeStatement _: case SetErrorLevelStatement _:
                     return;
-                case BeginTransactionStatement _: BeginTransaction(); if (TranCount == 1) savepoints.Clear(); return;
+                case BeginTransactionStatement _: BeginTransaction(); return;
                 case CommitTransactionStatement _: Commit(); return;
-                case RollbackTransactionStatement s:
-                    if (s.Name != null && TranCount > 0 && savepoints.Contains(NameOf(s.Name, ctx)))
-                    {
-                        NonQuery("ROLLBACK TO " + Translator.Q("sp_" + NameOf(s.Name, ctx)));
-                        return;
-                    }
-                    Rollback();
-                    return;
-                case SaveTransactionStatement s:
-                    if (TranCount == 0) throw new SqlError(628, "Cannot issue SAVE TRANSACTION when there is no active transaction.");
-                    NonQuery("SAVEPOINT " + Translator.Q("sp_" + NameOf(s.Name, ctx)));
-                    savepoints.Add(NameOf(s.Name, ctx));
-                    return;
+                case RollbackTransactionStatement _: Rollback(); return;
                 case ExecuteStatement s: Exec(s, ctx, sink); return;
                 case UseStatement s:
                 {
@@ -471,12 +413,6 @@ namespace SqlServerStandIn
                     if (Admin(st, ctx, sink)) return;
                     throw new SqlError(40517, "Keyword or statement option '" + st.GetType().Name.Replace("Statement", "") + "' is not supported by this server.");
             }
-        }
-
-        string NameOf(IdentifierOrValueExpression n, BatchContext ctx)
-        {
-            if (n.Identifier != null) return n.Identifier.Value;
-            return Convert.ToString(Eval(n.ValueExpression, ctx));
         }
 
         void Count(List<StatementResult> sink, int n)
@@ -526,29 +462,6 @@ namespace SqlServerStandIn
             string sql = "SELECT CASE WHEN " + tr.Bool(b, new Scope()) + " THEN 1 ELSE 0 END";
             try { return Convert.ToInt64(ScalarRaw(sql, tr)) == 1; }
             catch (SqliteException e) { throw Map(e); }
-        }
-
-        void RaiseError(RaiseErrorStatement s, BatchContext ctx)
-        {
-            object first = Eval(s.FirstParameter, ctx);
-            int severity = (int)Convert.ToInt64(Eval(s.SecondParameter, ctx));
-            int state = (int)Convert.ToInt64(Eval(s.ThirdParameter, ctx));
-            string msg;
-            int number = 50000;
-            if (first is long id) { number = (int)id; msg = "Error " + id + ", severity " + severity + ", state " + state + " was raised, but no message with that error number was found in sys.messages."; }
-            else
-            {
-                msg = Convert.ToString(first);
-                var args = s.OptionalParameters.Select(p => Eval(p, ctx)).ToList();
-                int k = 0;
-                msg = Regex.Replace(msg, @"%[-+ 0#]*\d*(?:\.\d+)?[lh]?([sdiuxXo%])", m =>
-                {
-                    if (m.Groups[1].Value == "%") return "%";
-                    return k < args.Count ? Convert.ToString(args[k++], System.Globalization.CultureInfo.InvariantCulture) ?? "(null)" : "(null)";
-                });
-            }
-            if (severity <= 10) return;
-            throw new SqlError(number, msg, (byte)Math.Min(severity, 25)) { State = (byte)state };
         }
 
         void RunSelect(SelectStatement s, BatchContext ctx, List<StatementResult> sink)
@@ -627,11 +540,7 @@ namespace SqlServerStandIn
 
         void Nested(string text, BatchContext inner, List<StatementResult> sink)
         {
-            foreach (TSqlStatement st in Parse(text))
-            {
-                try { Run(st, inner, sink); }
-                catch (ReturnSignal) { return; }
-            }
+            foreach (TSqlStatement st in Parse(text)) Run(st, inner, sink);
         }
     }
 }

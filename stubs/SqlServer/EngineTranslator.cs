@@ -49,7 +49,6 @@ namespace SqlServerStandIn
         readonly Session session;
         readonly BatchContext ctx;
         public readonly List<KeyValuePair<string, object>> Params = new List<KeyValuePair<string, object>>();
-        readonly Dictionary<string, List<ColumnInfo>> ctes = new Dictionary<string, List<ColumnInfo>>(StringComparer.OrdinalIgnoreCase);
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
         public Translator(Session session, BatchContext ctx) { this.session = session; this.ctx = ctx; }
@@ -68,27 +67,15 @@ namespace SqlServerStandIn
 
         public Compiled Select(SelectStatement st)
         {
-            string with = Ctes(st.WithCtesAndXmlNamespaces);
+            NoCtes(st.WithCtesAndXmlNamespaces);
             if (st.Into != null) throw Unsupported("SELECT ... INTO");
-            Compiled c = Query(st.QueryExpression, null, true);
-            c.Sql = with + c.Sql;
-            return c;
+            return Query(st.QueryExpression, null, true);
         }
 
-        public string Ctes(WithCtesAndXmlNamespaces w)
+        // common table expressions are not taken
+        public static void NoCtes(WithCtesAndXmlNamespaces w)
         {
-            if (w == null || w.CommonTableExpressions.Count == 0) return "";
-            var parts = new List<string>();
-            foreach (CommonTableExpression cte in w.CommonTableExpressions)
-            {
-                Compiled c = Query(cte.QueryExpression, null, false);
-                var cols = new List<ColumnInfo>();
-                for (int i = 0; i < c.Columns.Count; i++)
-                    cols.Add(new ColumnInfo { Name = cte.Columns.Count > i ? cte.Columns[i].Value : c.Columns[i].Name, Type = c.Columns[i].Type, Nullable = c.Columns[i].Nullable });
-                ctes[cte.ExpressionName.Value] = cols;
-                parts.Add(Q(cte.ExpressionName.Value) + "(" + string.Join(", ", cols.Select(x => Q(x.Name))) + ") AS (" + c.Sql + ")");
-            }
-            return "WITH " + string.Join(", ", parts) + " ";
+            if (w != null) throw Unsupported("WITH");
         }
 
         public Compiled Query(QueryExpression q, Scope outer, bool allowAssign)
@@ -353,23 +340,6 @@ namespace SqlServerStandIn
 
         Source Named(SchemaObjectName name, string alias, Scope sc, out string sql)
         {
-            string baseName = name.BaseIdentifier.Value;
-            string schema = name.SchemaIdentifier != null ? name.SchemaIdentifier.Value : null;
-            List<ColumnInfo> cte;
-            if (schema == null && ctes.TryGetValue(baseName, out cte))
-            {
-                sql = Q(baseName) + (alias != null ? " AS " + Q(alias) : "");
-                return new Source { Alias = alias ?? baseName, Ref = Q(alias ?? baseName), Columns = cte };
-            }
-            if (schema != null && (schema.Equals("sys", StringComparison.OrdinalIgnoreCase) || schema.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)
-                || baseName.StartsWith("sys", StringComparison.OrdinalIgnoreCase) && session.Schema.Table(baseName) == null))
-            {
-                List<ColumnInfo> cols;
-                string view = SchemaCache.SystemView(schema, baseName, session.Engine, session.Database, out cols);
-                if (view == null) throw new SqlError(208, "Invalid object name '" + NameText(name) + "'.");
-                sql = "(" + view + ") AS " + Q(alias ?? baseName);
-                return new Source { Alias = alias ?? baseName, Ref = Q(alias ?? baseName), Columns = cols };
-            }
             TableMeta t = TableOf(name);
             sql = Q(t.Name) + (alias != null ? " AS " + Q(alias) : "");
             return TableSource(t, alias);
@@ -551,7 +521,6 @@ namespace SqlServerStandIn
                 case "@@IDENTITY": return new X(Param(session.LastIdentity), SqlType.Decimal(38, 0));
                 case "@@ROWCOUNT": return new X(Param((long)session.LastRowCount), SqlType.Int);
                 case "@@TRANCOUNT": return new X(Param((long)session.TranCount), SqlType.Int);
-                case "@@ERROR": return new X(Param((long)ctx.LastError), SqlType.Int);
                 case "@@SPID": return new X(Param((long)session.Spid), new SqlType(SqlTypeKind.SmallInt));
                 case "@@VERSION": return new X(Lit(Engine.Version), SqlType.NVarChar(300));
                 case "@@SERVERNAME": case "@@SERVICENAME": return new X(Lit(Environment.MachineName), SqlType.NVarChar(128));
