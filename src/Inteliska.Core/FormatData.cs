@@ -57,6 +57,7 @@ namespace Inteliska.Core
             MessageBox.Show("All data was deleted. The program closes now; start it again to enter the hospital and doctor details.",
                 "Format Data", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Application.Exit();
+            Environment.Exit(0);   // from inside a dialog, Application.Exit alone leaves the process running under Mono
         }
 
         /// <summary>Deletes every row of the schema script's tables and puts back the rows the script adds, in one transaction.</summary>
