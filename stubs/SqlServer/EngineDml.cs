@@ -145,6 +145,20 @@ namespace SqlServerStandIn
             return s;
         }
 
+        // the target of UPDATE/DELETE, and the FROM clause it is read through (null without one)
+        Source TargetSource(Translator tr, NamedTableReference target, FromClause fromClause, Scope sc, out string from)
+        {
+            from = null;
+            if (fromClause != null)
+            {
+                from = tr.From(fromClause, sc);
+                return TargetIn(tr, target, sc, ref from);
+            }
+            Source src = Translator.TableSource(tr.TableOf(target.SchemaObject), null);
+            sc.Sources.Add(src);
+            return src;
+        }
+
         int Update(UpdateStatement st, BatchContext ctx)
         {
             UpdateSpecification spec = st.UpdateSpecification;
@@ -152,18 +166,8 @@ namespace SqlServerStandIn
             var tr = new Translator(this, ctx);
             Translator.NoCtes(st.WithCtesAndXmlNamespaces);
             var sc = new Scope();
-            string from = null;
-            Source src;
-            if (spec.FromClause != null)
-            {
-                from = tr.From(spec.FromClause, sc);
-                src = TargetIn(tr, target, sc, ref from);
-            }
-            else
-            {
-                src = Translator.TableSource(tr.TableOf(target.SchemaObject), null);
-                sc.Sources.Add(src);
-            }
+            string from;
+            Source src = TargetSource(tr, target, spec.FromClause, sc, out from);
             TableMeta t = src.Table;
             var names = new List<string>();
             var values = new List<string>();
@@ -213,18 +217,8 @@ namespace SqlServerStandIn
             var tr = new Translator(this, ctx);
             Translator.NoCtes(st.WithCtesAndXmlNamespaces);
             var sc = new Scope();
-            string from = null;
-            Source src;
-            if (spec.FromClause != null)
-            {
-                from = tr.From(spec.FromClause, sc);
-                src = TargetIn(tr, target, sc, ref from);
-            }
-            else
-            {
-                src = Translator.TableSource(tr.TableOf(target.SchemaObject), null);
-                sc.Sources.Add(src);
-            }
+            string from;
+            Source src = TargetSource(tr, target, spec.FromClause, sc, out from);
             TableMeta t = src.Table;
             if (spec.WhereClause != null && spec.WhereClause.Cursor != null)
                 throw new SqlError(40517, "Keyword or statement option 'WHERE CURRENT OF' is not supported by this server.");
