@@ -390,11 +390,12 @@ namespace DoctorsApplication
                 string hospitaladdress = hdTable.Rows.Count > 0 ? (hdTable.Rows[0][2].ToString() + " " + hdTable.Rows[0][3].ToString()).Trim() : "";
 
                 List<string[]> cells = new List<string[]>();
-                foreach (TestRow t in rows) cells.Add(new string[] { t.Name, Money(t.Rate) });
+                decimal total = 0;
+                foreach (TestRow t in rows) { cells.Add(new string[] { t.Name, Money(t.Rate) }); total += t.Rate; }
 
                 BillPrint.Show(hospitalname, hospitaladdress, "PATHOLOGY BILL/RECEIPT",
                     dateTimePicker1.Value.ToString("MM/dd/yyyy"),
-                    txtName.Text, rtxtAddress.Text, new string[] { "No", "Test", "Amount" }, cells, txtTotal.Text);
+                    txtName.Text, rtxtAddress.Text, new string[] { "No", "Test", "Amount" }, cells, Money(total));
             }
             catch (Exception ex)
             {
@@ -674,6 +675,7 @@ namespace DoctorsApplication
             this.btnPrint.Font = new Font("Segoe UI", 10.5F, FontStyle.Bold);
             this.btnPrint.ForeColor = Color.White;
             this.btnPrint.SetBounds(728, 556, 220, 38);
+            this.btnPrint.Name = "btnPrint";
             this.btnPrint.TabIndex = 19;
             this.btnPrint.Text = "Save and Print Bill";
             this.btnPrint.UseVisualStyleBackColor = false;

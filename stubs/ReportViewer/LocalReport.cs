@@ -270,8 +270,10 @@ namespace Microsoft.Reporting.WinForms
                 warnings.Add(new Warning("rsWarningFetchingExternalImages", "External images are not enabled for this report."));
                 return null;
             }
+            // the file the program names: the text after "file:///" as it stands, else what the Uri reads
+            string path = value.StartsWith("file:///", StringComparison.OrdinalIgnoreCase) ? value.Substring(8) : value;
             Uri uri;
-            string path = Uri.TryCreate(value, UriKind.Absolute, out uri) && uri.IsFile ? uri.LocalPath : value;
+            if (!File.Exists(path) && Uri.TryCreate(value, UriKind.Absolute, out uri) && uri.IsFile) path = uri.LocalPath;
             return File.Exists(path) ? path : null;
         }
 

@@ -1,7 +1,9 @@
 // Part of the stand-in for Microsoft.Reporting.WinForms: writes the laid-out pages as a PDF 1.4 file
-// with the standard Helvetica fonts (WinAnsi text), lines and boxes. Images are not written.
+// with the standard Helvetica fonts (WinAnsi text), lines, boxes and images (as JPEG).
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -38,7 +40,20 @@ namespace Microsoft.Reporting.WinForms
             List<long> offsets = new List<long>();
             Action<string> put = s => { byte[] b = Ansi(s); ms.Write(b, 0, b.Length); };
             Action<int, string> obj = (n, body) => { offsets.Add(ms.Position); put(n + " 0 obj\n" + body + "\nendobj\n"); };
+            Action<int, string, byte[]> stream = (n, dict, data) =>
+            {
+                offsets.Add(ms.Position);
+                put(n + " 0 obj\n<< " + dict + "/Length " + data.Length + " >>\nstream\n");
+                ms.Write(data, 0, data.Length);
+                put("\nendstream\nendobj\n");
+            };
             int pages = layout.Pages.Count;
+            // the images are numbered after the pages, in the order the pages draw them
+            List<byte[]> images = new List<byte[]>();
+            List<string> imageDicts = new List<string>();
+            string[] contents = new string[pages], xobjects = new string[pages];
+            for (int i = 0; i < pages; i++)
+                contents[i] = Content(layout.Pages[i], layout.PageHeight, 5 + 2 * pages, images, imageDicts, out xobjects[i]);
 
             put("%PDF-1.4\n%\u00E2\u00E3\u00CF\u00D3\n");
             obj(1, "<< /Type /Catalog /Pages 2 0 R >>");
@@ -49,13 +64,11 @@ namespace Microsoft.Reporting.WinForms
             obj(4, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>");
             for (int i = 0; i < pages; i++)
             {
-                obj(5 + 2 * i, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + N(layout.PageWidth) + " " + N(layout.PageHeight) + "] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> /Contents " + (6 + 2 * i) + " 0 R >>");
-                byte[] content = Ansi(Content(layout.Pages[i], layout.PageHeight));
-                offsets.Add(ms.Position);
-                put((6 + 2 * i) + " 0 obj\n<< /Length " + content.Length + " >>\nstream\n");
-                ms.Write(content, 0, content.Length);
-                put("\nendstream\nendobj\n");
+                obj(5 + 2 * i, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 " + N(layout.PageWidth) + " " + N(layout.PageHeight) + "] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> /XObject << " + xobjects[i] + ">> >> /Contents " + (6 + 2 * i) + " 0 R >>");
+                stream(6 + 2 * i, "", Ansi(contents[i]));
             }
+            for (int k = 0; k < images.Count; k++)
+                stream(5 + 2 * pages + k, imageDicts[k], images[k]);
             long xref = ms.Position;
             StringBuilder table = new StringBuilder("xref\n0 " + (offsets.Count + 1) + "\n0000000000 65535 f \n");
             foreach (long o in offsets) table.Append(o.ToString("D10", CultureInfo.InvariantCulture)).Append(" 00000 n \n");
@@ -64,9 +77,9 @@ namespace Microsoft.Reporting.WinForms
             return ms.ToArray();
         }
 
-        private static string Content(List<PageItem> items, float pageHeight)
+        private static string Content(List<PageItem> items, float pageHeight, int firstImage, List<byte[]> images, List<string> imageDicts, out string xobjects)
         {
-            StringBuilder sb = new StringBuilder("0.6 w\n");
+            StringBuilder sb = new StringBuilder("0.6 w\n"), names = new StringBuilder();
             foreach (PageItem i in items)
             {
                 switch (i.Kind)
@@ -82,9 +95,47 @@ namespace Microsoft.Reporting.WinForms
                     case ItemKind.Box:
                         sb.Append(N(i.X)).Append(' ').Append(N(pageHeight - i.Y - i.H)).Append(' ').Append(N(i.W)).Append(' ').Append(N(i.H)).Append(" re S\n");
                         break;
+                    case ItemKind.Image:
+                        int width, height;
+                        byte[] jpeg = Jpeg(i.Text, out width, out height);
+                        if (jpeg == null) break;
+                        string name = "/Im" + images.Count;
+                        names.Append(name).Append(' ').Append(firstImage + images.Count).Append(" 0 R ");
+                        images.Add(jpeg);
+                        imageDicts.Add("/Type /XObject /Subtype /Image /Width " + width + " /Height " + height + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode ");
+                        sb.Append("q ").Append(N(i.W)).Append(" 0 0 ").Append(N(i.H)).Append(' ').Append(N(i.X)).Append(' ').Append(N(pageHeight - i.Y - i.H)).Append(" cm ").Append(name).Append(" Do Q\n");
+                        break;
                 }
             }
+            xobjects = names.ToString();
             return sb.ToString();
+        }
+
+        /* the image file as a JPEG on white, or null when it cannot be read (it is left out, as on screen) */
+        private static byte[] Jpeg(string path, out int width, out int height)
+        {
+            width = height = 0;
+            try
+            {
+                using (Image source = Image.FromFile(path))
+                using (Bitmap rgb = new Bitmap(source.Width, source.Height, PixelFormat.Format24bppRgb))
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    using (Graphics g = Graphics.FromImage(rgb))
+                    {
+                        g.Clear(Color.White);
+                        g.DrawImage(source, 0, 0, source.Width, source.Height);
+                    }
+                    rgb.Save(ms, ImageFormat.Jpeg);
+                    width = source.Width;
+                    height = source.Height;
+                    return ms.ToArray();
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         private static string Escape(string s)

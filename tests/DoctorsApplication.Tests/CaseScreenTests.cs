@@ -95,7 +95,7 @@ namespace DoctorsApplication.Tests
         }
 
         [Fact]
-        public void PathologyBillIsSavedReopenedAndChangedWithTheCaseTotals()
+        public void PathologyBillIsPrintedReopenedAndChangedWithTheCaseTotals()
         {
             int cid = NewCase(new DateTime(2024, 6, 1));
             int t = Id("Tests", "TestId");
@@ -107,7 +107,11 @@ namespace DoctorsApplication.Tests
                 f.Show();
                 f.dgTests.Rows.Add("cbc", "250");
                 f.dgTests.Rows.Add("Lipid Profile", "400.50");
-                Assert.True(f.SaveGrid(new List<Bill_Pathology.TestRow>()));
+                string printed = null;
+                Timer render = PrintingTests.RenderPrint(pdf => printed = pdf);
+                Find<Button>(f, "btnPrint").PerformClick();     // saves the bill, then prints it
+                render.Dispose();
+                Assert.Contains("(650.5) Tj", printed);
                 bill = Convert.ToInt32(Scalar("select PathologyBillId from PathologyBills where ComplaintId = " + cid));
             }
             Assert.Equal("CBC 250.00, Lipid Profile 400.50", Lines(bill));

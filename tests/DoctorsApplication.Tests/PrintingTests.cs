@@ -23,23 +23,32 @@ namespace DoctorsApplication.Tests
         }
 
         [Fact]
-        public void CertificateIsSavedAsPdfHoldingItsText()
+        public void CertificateIsSavedAsPdfHoldingItsTextAndTheLogo()
         {
-            string pdf = TempFile(".pdf");
-            DataTable t = Table("HospitalName", "HospitalAddress", "HospitalContact", "DoctorName", "Qualification", "Designation", "Date", "WhichCertificate", "Content", "HospitalLogo");
-            t.Rows.Add("City Care Hospital", "12 Lake Road", "98220 11111", "Dr. Rao", "MBBS, MD", "Physician", "05/03/2024", "Certificate for Rest", "This is to certify that Mr. Amit Shah was advised rest.", "");
+            // the logo named as the program names it: "file:///" + folder + "\HospitalLogo\" + name
+            string logo = TempFile("") + "\\HospitalLogo\\logo.png";
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(40, 30)) image.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            foreach (bool logoSaved in new[] { true, false })
+            {
+                if (!logoSaved) File.Delete(logo);
+                string pdf = TempFile(".pdf");
+                DataTable t = Table("HospitalName", "HospitalAddress", "HospitalContact", "DoctorName", "Qualification", "Designation", "Date", "WhichCertificate", "Content", "HospitalLogo");
+                t.Rows.Add("City Care Hospital", "12 Lake Road", "98220 11111", "Dr. Rao", "MBBS, MD", "Physician", "05/03/2024", "Certificate for Rest", "This is to certify that Mr. Amit Shah was advised rest.", "file:///" + logo);
 
-            string said = null;
-            Timer close = CloseDialog(f => said = f.Text);
-            using (new PrintForm("Certificate", "Report_Print_Certificate", pdf, new ReportDataSource("DataSet1", t))) { }
-            close.Dispose();
+                string said = null;
+                Timer close = CloseDialog(f => said = f.Text);
+                using (new PrintForm("Certificate", "Report_Print_Certificate", pdf, new ReportDataSource("DataSet1", t))) { }
+                close.Dispose();
 
-            Assert.Null(said);
-            string text = Encoding.GetEncoding("iso-8859-1").GetString(File.ReadAllBytes(pdf));
-            File.Delete(pdf);
-            Assert.StartsWith("%PDF-", text);
-            foreach (string s in new[] { "City Care Hospital", "Dr. Rao", "Date: 05/03/2024", "Certificate for Rest", "Mr. Amit Shah was advised rest." })
-                Assert.Contains(s, text);
+                Assert.Null(said);
+                string text = Encoding.GetEncoding("iso-8859-1").GetString(File.ReadAllBytes(pdf));
+                File.Delete(pdf);
+                Assert.StartsWith("%PDF-", text);
+                foreach (string s in new[] { "City Care Hospital", "Dr. Rao", "Date: 05/03/2024", "Certificate for Rest", "Mr. Amit Shah was advised rest." })
+                    Assert.Contains(s, text);
+                // a saved logo is drawn as an image; a missing one is left out
+                Assert.Equal(logoSaved, text.Contains("/Subtype /Image /Width 40 /Height 30") && text.Contains("/Im0 Do Q"));
+            }
         }
 
         [Fact]
@@ -58,22 +67,7 @@ namespace DoctorsApplication.Tests
         public void BillShowsEachLineAndTheTotal()
         {
             string shown = null;
-            Timer close = new Timer { Interval = 100 };
-            close.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.OfType<PrintForm>().FirstOrDefault();
-                if (form == null) return;
-                close.Stop();
-                try
-                {
-                    string mime, enc, ext; string[] streams; Warning[] warnings;
-                    ReportViewer viewer = form.Controls.OfType<ReportViewer>().Single();
-                    shown = Encoding.GetEncoding("iso-8859-1").GetString(viewer.LocalReport.Render("PDF", null, out mime, out enc, out ext, out streams, out warnings));
-                }
-                catch (Exception ex) { shown = ex.ToString(); }
-                form.Close();
-            };
-            close.Start();
+            Timer close = RenderPrint(pdf => shown = pdf);
             BillPrint.Show("City Care Hospital", "12 Lake Road", "Medicine Bill", "05/03/2024", "Amit Shah", "Pune",
                 new[] { "No", "Medicine", "Qty", "Rate", "Amount" },
                 new List<string[]> { new[] { "Amoxicillin", "3", "10.00", "30.00" }, new[] { "Cetirizine", "4", "2.50", "10.00" } }, "40.00");
@@ -124,6 +118,28 @@ namespace DoctorsApplication.Tests
         static string TempFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), "doctorapp-print-" + Guid.NewGuid().ToString("N") + extension);
+        }
+
+        /* renders the first print window that opens as PDF text, then closes it */
+        internal static Timer RenderPrint(Action<string> seen)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.OfType<PrintForm>().FirstOrDefault();
+                if (form == null) return;
+                t.Stop();
+                try
+                {
+                    string mime, enc, ext; string[] streams; Warning[] warnings;
+                    ReportViewer viewer = form.Controls.OfType<ReportViewer>().Single();
+                    seen(Encoding.GetEncoding("iso-8859-1").GetString(viewer.LocalReport.Render("PDF", null, out mime, out enc, out ext, out streams, out warnings)));
+                }
+                catch (Exception ex) { seen(ex.ToString()); }
+                form.Close();
+            };
+            t.Start();
+            return t;
         }
 
         /* closes the first message box that opens, telling its caption */
