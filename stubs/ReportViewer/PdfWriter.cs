@@ -49,11 +49,10 @@ namespace Microsoft.Reporting.WinForms
             };
             int pages = layout.Pages.Count;
             // the images are numbered after the pages, in the order the pages draw them
-            List<byte[]> images = new List<byte[]>();
-            List<string> imageDicts = new List<string>();
+            List<KeyValuePair<string, byte[]>> images = new List<KeyValuePair<string, byte[]>>();
             string[] contents = new string[pages], xobjects = new string[pages];
             for (int i = 0; i < pages; i++)
-                contents[i] = Content(layout.Pages[i], layout.PageHeight, 5 + 2 * pages, images, imageDicts, out xobjects[i]);
+                contents[i] = Content(layout.Pages[i], layout.PageHeight, 5 + 2 * pages, images, out xobjects[i]);
 
             put("%PDF-1.4\n%\u00E2\u00E3\u00CF\u00D3\n");
             obj(1, "<< /Type /Catalog /Pages 2 0 R >>");
@@ -68,7 +67,7 @@ namespace Microsoft.Reporting.WinForms
                 stream(6 + 2 * i, "", Ansi(contents[i]));
             }
             for (int k = 0; k < images.Count; k++)
-                stream(5 + 2 * pages + k, imageDicts[k], images[k]);
+                stream(5 + 2 * pages + k, images[k].Key, images[k].Value);
             long xref = ms.Position;
             StringBuilder table = new StringBuilder("xref\n0 " + (offsets.Count + 1) + "\n0000000000 65535 f \n");
             foreach (long o in offsets) table.Append(o.ToString("D10", CultureInfo.InvariantCulture)).Append(" 00000 n \n");
@@ -77,7 +76,7 @@ namespace Microsoft.Reporting.WinForms
             return ms.ToArray();
         }
 
-        private static string Content(List<PageItem> items, float pageHeight, int firstImage, List<byte[]> images, List<string> imageDicts, out string xobjects)
+        private static string Content(List<PageItem> items, float pageHeight, int firstImage, List<KeyValuePair<string, byte[]>> images, out string xobjects)
         {
             StringBuilder sb = new StringBuilder("0.6 w\n"), names = new StringBuilder();
             foreach (PageItem i in items)
@@ -101,8 +100,7 @@ namespace Microsoft.Reporting.WinForms
                         if (jpeg == null) break;
                         string name = "/Im" + images.Count;
                         names.Append(name).Append(' ').Append(firstImage + images.Count).Append(" 0 R ");
-                        images.Add(jpeg);
-                        imageDicts.Add("/Type /XObject /Subtype /Image /Width " + width + " /Height " + height + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode ");
+                        images.Add(new KeyValuePair<string, byte[]>("/Type /XObject /Subtype /Image /Width " + width + " /Height " + height + " /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode ", jpeg));
                         sb.Append("q ").Append(N(i.W)).Append(" 0 0 ").Append(N(i.H)).Append(' ').Append(N(i.X)).Append(' ').Append(N(pageHeight - i.Y - i.H)).Append(" cm ").Append(name).Append(" Do Q\n");
                         break;
                 }
