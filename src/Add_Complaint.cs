@@ -144,6 +144,7 @@ namespace DoctorsApplication
             DataTable src = kind == 0 ? dtStock : (kind == 1 ? dtOutside : dtTests);
 
             cmbItem.DataSource = null;
+            if (src.Columns.Count < 2) { UpdateStockLabel(); return; }
             cmbItem.DisplayMember = src.Columns[1].ColumnName;
             cmbItem.ValueMember = src.Columns[0].ColumnName;
             cmbItem.DataSource = src;
