@@ -480,7 +480,7 @@ namespace DoctorsApplication
 
                 string[] headers = new string[] { "No", "Medicine", "Qty", "Rate", "Amount" };
                 BillPrint.Show(hospitalname, hospitaladdress, "MEDICINE BILL/RECEIPT",
-                    dateTimePicker1.Value.ToString("MM/dd/yyyy"),
+                    dateTimePicker1.Value.ToString("dd/MM/yyyy"),
                     txtName.Text, rtxtAddress.Text, headers, cells, txtTotal.Text);
 
                 load_previous_files();
