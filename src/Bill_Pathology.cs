@@ -394,7 +394,7 @@ namespace DoctorsApplication
                 foreach (TestRow t in rows) { cells.Add(new string[] { t.Name, Money(t.Rate) }); total += t.Rate; }
 
                 BillPrint.Show(hospitalname, hospitaladdress, "PATHOLOGY BILL/RECEIPT",
-                    dateTimePicker1.Value.ToString("MM/dd/yyyy"),
+                    dateTimePicker1.Value.ToString("dd/MM/yyyy"),
                     txtName.Text, rtxtAddress.Text, new string[] { "No", "Test", "Amount" }, cells, Money(total));
             }
             catch (Exception ex)
@@ -629,6 +629,7 @@ namespace DoctorsApplication
             this.dateTimePicker1.Font = new Font("Segoe UI", 11F);
             this.dateTimePicker1.Format = DateTimePickerFormat.Custom;
             this.dateTimePicker1.SetBounds(336, 37, 150, 30);
+            this.dateTimePicker1.Name = "dateTimePicker1";
             this.lblMode.Visible = false;
             this.lnkNewBill.Visible = false;
             this.lblBillNo.Visible = false;

@@ -107,11 +107,13 @@ namespace DoctorsApplication.Tests
                 f.Show();
                 f.dgTests.Rows.Add("cbc", "250");
                 f.dgTests.Rows.Add("Lipid Profile", "400.50");
+                Find<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2024, 6, 3);
                 string printed = null;
                 Timer render = PrintingTests.RenderPrint(pdf => printed = pdf);
                 Find<Button>(f, "btnPrint").PerformClick();     // saves the bill, then prints it
                 render.Dispose();
                 Assert.Contains("(650.5) Tj", printed);
+                Assert.Contains("(Date: 03/06/2024) Tj", printed);
                 bill = Convert.ToInt32(Scalar("select PathologyBillId from PathologyBills where ComplaintId = " + cid));
             }
             Assert.Equal("CBC 250.00, Lipid Profile 400.50", Lines(bill));
