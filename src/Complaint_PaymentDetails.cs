@@ -341,7 +341,7 @@ namespace DoctorsApplication
             {
                 decimal amount;
                 decimal.TryParse(Convert.ToString(row.Cells["colAmount"].Value).Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out amount);
-                DateTime date = DateTime.ParseExact(Convert.ToString(row.Cells["colDate"].Value), "dd/MM/yyyy", CultureInfo.InvariantCulture);
+                DateTime date = DateTime.ParseExact(Convert.ToString(row.Cells["colDate"].Value), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                 ShowReceipt(payId, amount, Convert.ToString(row.Cells["colMode"].Value), date);
                 return;
             }
