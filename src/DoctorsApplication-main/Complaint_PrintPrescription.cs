@@ -64,7 +64,7 @@ namespace DoctorsApplication
                 cmbDate.Items.Clear();
                 foreach (DataRow dr in dtbl.Rows)
                 {
-                    cmbDate.Items.Add(Convert.ToDateTime(dr[0]).ToString("dd/MM/yyyy"));
+                    cmbDate.Items.Add(Convert.ToDateTime(dr[0]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture));
                 }
                 if (cmbDate.Items.Count > 0)
                 {
@@ -211,7 +211,7 @@ namespace DoctorsApplication
 
                 t1.Rows.Add(txtRegNo.Text, txtPatientName.Text, txtAddress.Text, txtAge.Text,
                     weightOut, txtContact.Text,
-                    dtime.ToString("MM/dd/yyyy"),
+                    dtime.ToString("dd/MM/yyyy"),
                     htName, htAddress, htContact,
                     doctorName, qualification, designation,
                     fullPlan, txtNextFollowupDate.Text, htLogo);
