@@ -186,11 +186,11 @@ namespace DoctorsApplication
 
                 string gender = radioMale.Checked ? "Male" : "Female";
 
-                DateTime admissionDate = Convert.ToDateTime(txtDateAdmission.Text);
-                DateTime dischargeDate = Convert.ToDateTime(txtDateDischarge.Text);
+                DateTime admissionDate = txtDateAdmission.Value;
+                DateTime dischargeDate = txtDateDischarge.Value;
 
                 string operationDate = checkBox1.Checked
-                    ? Convert.ToDateTime(txtOperationDate.Text).ToString("dd/MM/yyyy")
+                    ? txtOperationDate.Value.ToString("dd/MM/yyyy")
                     : "";
 
                 dischargeSummaryTable.Rows.Add(
