@@ -139,7 +139,11 @@ namespace DoctorsApplication
             if (SelectedPcType == "Server")
             {
                 bool createdNow;
-                EnsureDoctorDbExists(out createdNow);
+                if (!EnsureDoctorDbExists(out createdNow))
+                {
+                    MessageBox.Show("The database could not be created, so setup was not completed. See the output for details.", "Database Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 bool importExisting = false;
                 if (createdNow)
@@ -161,12 +165,20 @@ namespace DoctorsApplication
                     ImportExistingStandaloneData();
                 }
 
+                setupStepFailed = false;
                 changeSQLserver_loginmode();
                 change_user_sa_password();
                 change_TCP_IP_address_all();
                 remove_FirewallRule();
                 add_FirewallRule();
                 RefreshServerInfoDisplay();
+                if (setupStepFailed)
+                {
+                    txtOutput.Text += "\r\n\r\nSetup did not complete. Please check the steps above and try again.";
+                    SetFormBusy(false);
+                    MessageBox.Show("Setup did not complete. Please check the output for details and try again.", "Database Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 txtOutput.Text += "\r\n\r\nSetup complete! Please restart the application.\r\n\r\n*****Done*****";
                 SetFormBusy(false);
                 MessageBox.Show("Setup complete! Please restart the application.", "Database Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -328,6 +340,8 @@ namespace DoctorsApplication
             }
         }
 
+        bool setupStepFailed = false;
+
         public void changeSQLserver_loginmode()
         {
             // Step 1 of the Main Computer setup: lets other computers connect with a username and
@@ -340,6 +354,7 @@ namespace DoctorsApplication
             catch (Exception ex)
             {
                 txtOutput.Text += "\r\n\r\nStep 1 failed: " + ex.Message;
+                setupStepFailed = true;
             }
         }
         public void change_user_sa_password()
@@ -356,6 +371,7 @@ namespace DoctorsApplication
             catch (Exception ex)
             {
                 txtOutput.Text += "\r\n\r\nStep 2 failed: " + ex.Message;
+                setupStepFailed = true;
             }
         }
         public void add_FirewallRule()
@@ -368,6 +384,7 @@ namespace DoctorsApplication
             catch (Exception ex)
             {
                 txtOutput.Text += "\r\n\r\nStep 5 failed: " + ex.Message;
+                setupStepFailed = true;
             }
         }
         public void remove_FirewallRule()
@@ -380,6 +397,7 @@ namespace DoctorsApplication
             catch (Exception ex)
             {
                 txtOutput.Text += "\r\n\r\nStep 4 failed: " + ex.Message;
+                setupStepFailed = true;
             }
         }
         public void change_TCP_IP_address_all()
@@ -394,6 +412,7 @@ namespace DoctorsApplication
             catch (Exception ex)
             {
                 txtOutput.Text += "\r\n\r\nStep 3 failed: " + ex.Message;
+                setupStepFailed = true;
             }
         }
         private static string FullExceptionMessage(Exception ex)
