@@ -31,6 +31,7 @@ namespace DoctorsApplication
         private System.ComponentModel.IContainer components = null;
 
         private static readonly Color Teal = Color.FromArgb(15, 118, 110);
+        private string savedLogoName = "";
 
         public HospitalDetails_add_Edit()
         {
@@ -63,6 +64,7 @@ namespace DoctorsApplication
                         txtAddress.Text = dt.Rows[0][2].ToString();
                         txtContact.Text = dt.Rows[0][3].ToString();
                         lblLogoFileName.Text = dt.Rows[0][4].ToString();
+                        savedLogoName = lblLogoFileName.Text;
                         if (lblLogoFileName.Text != "")
                         {
                             ShowLogo(Application.StartupPath + "\\HospitalLogo\\" + lblLogoFileName.Text);
@@ -143,6 +145,7 @@ namespace DoctorsApplication
                         cmd.Parameters.AddWithValue("@Logo", lblLogoFileName.Text);
                         cmd.ExecuteNonQuery();
                     }
+                    savedLogoName = lblLogoFileName.Text;
                     ShowAddMode(false);
                     AutoClosingMessageBox.Show("Hospital details saved.", "Doctor Application", 2000);
                 }
@@ -177,6 +180,7 @@ namespace DoctorsApplication
                         cnn.Open();
                         cmd.ExecuteNonQuery();
                     }
+                    savedLogoName = lblLogoFileName.Text;
                     AutoClosingMessageBox.Show("Hospital details saved.", "Doctor Application", 2000);
                 }
                 catch (Exception ex)
@@ -201,11 +205,12 @@ namespace DoctorsApplication
                     string name = Path.GetFileName(ofd.FileName);
                     string dest = folder + "\\" + name;
 
-                    // keep only this one logo file
+                    // keep only this logo file and the one the saved record uses
                     DirectoryInfo di = new DirectoryInfo(folder);
                     foreach (FileInfo fi in di.GetFiles())
                     {
-                        if (string.Equals(fi.FullName, Path.GetFullPath(ofd.FileName), StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(fi.FullName, Path.GetFullPath(ofd.FileName), StringComparison.OrdinalIgnoreCase)
+                            || string.Equals(fi.Name, savedLogoName, StringComparison.OrdinalIgnoreCase))
                             continue;
                         try { fi.Delete(); } catch (Exception) { }
                     }
