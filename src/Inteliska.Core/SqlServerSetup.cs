@@ -26,7 +26,7 @@ namespace Inteliska.Core
         /// <summary>SQL Server and Windows authentication (LoginMode 2).</summary>
         public static void EnableMixedMode()
         {
-            using (RegistryKey key = InstanceKey(RegistryView.Default, "MSSQLServer"))
+            using (RegistryKey key = InstanceKey(InstanceView(), "MSSQLServer"))
             {
                 key.SetValue("LoginMode", 2, RegistryValueKind.DWord);
             }
@@ -93,6 +93,18 @@ namespace Inteliska.Core
         {
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                 throw new PlatformNotSupportedException("This step changes the Windows SQL Server settings and can only run on Windows.");
+        }
+
+        // the 64-bit view when the instance is registered there, else the 32-bit one
+        private static RegistryView InstanceView()
+        {
+            RequireWindows();
+            if (!Environment.Is64BitOperatingSystem) return RegistryView.Default;
+            using (RegistryKey hklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+            using (RegistryKey names = hklm.OpenSubKey(SqlServerKey + @"\Instance Names\SQL"))
+            {
+                return names != null && names.GetValue(InstanceName) != null ? RegistryView.Registry64 : RegistryView.Registry32;
+            }
         }
 
         private static RegistryKey InstanceKey(RegistryView view, string subKey)
