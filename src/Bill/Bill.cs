@@ -324,7 +324,7 @@ namespace DoctorsApplication
 
                 // ---- the styled print preview --------------------------------
                 BillPrint.Show(hname, haddr, "BILL/RECEIPT",
-                    dateTimePicker1.Value.ToString("MM/dd/yyyy"),
+                    dateTimePicker1.Value.ToString("dd/MM/yyyy"),
                     txtName.Text, rtxtAddress.Text,
                     new string[] { "No", "Particulars", "Days", "Rate/Day", "Amount" },
                     rows, txtTotal.Text);
