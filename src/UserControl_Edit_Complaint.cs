@@ -837,6 +837,7 @@ namespace DoctorsApplication
             DataTable dt = kind == 0 ? dtStock : (kind == 1 ? dtOutside : dtTests);
 
             cmbItem.DataSource = null;
+            if (dt.Columns.Count < 2) { UpdateStockLabel(); return; }
             cmbItem.DisplayMember = dt.Columns[1].ColumnName;
             cmbItem.ValueMember = dt.Columns[0].ColumnName;
             cmbItem.DataSource = dt;
