@@ -133,7 +133,7 @@ namespace DoctorsApplication
             this.dgDoctors.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgDoctors.Size = new System.Drawing.Size(440, 386);
             this.dgDoctors.TabIndex = 3;
-            this.dgDoctors.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgCredentials_CellClick);
+            this.dgDoctors.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgDoctors_CellClick);
             this.pnlVLine.Anchor = (System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
             this.pnlVLine.BackColor = System.Drawing.Color.FromArgb(226, 232, 240);
             this.pnlVLine.Location = new System.Drawing.Point(480, 18);
@@ -379,7 +379,7 @@ namespace DoctorsApplication
             this.Name = "DoctorDetails_Add_Edit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Doctors";
-            this.Load += new System.EventHandler(this.EditCredentials_Load);
+            this.Load += new System.EventHandler(this.DoctorDetails_Add_Edit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgDoctors)).EndInit();
             this.fld_txtDrName.ResumeLayout(false);
             this.fld_txtDegree.ResumeLayout(false);

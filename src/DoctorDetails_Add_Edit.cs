@@ -80,7 +80,7 @@ namespace DoctorsApplication
                 AutoClosingMessageBox.Show(ex.Message, "Error", 5000);
             }
         }
-        private void EditCredentials_Load(object sender, EventArgs e)
+        private void DoctorDetails_Add_Edit_Load(object sender, EventArgs e)
         {
             fillgrid();
             SetEditing(false);
@@ -112,7 +112,7 @@ namespace DoctorsApplication
                 if (Convert.ToString(row.Cells[0].Value) == id) { row.Selected = true; break; }
             }
         }
-        private void dgCredentials_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dgDoctors_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || dgDoctors.Rows.Count == 0) return;
             DataGridViewRow row = dgDoctors.Rows[e.RowIndex];

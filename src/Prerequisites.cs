@@ -58,12 +58,12 @@ namespace DoctorsApplication
             HandleStartupNavigation();
         }
 
-        private void SoftwareUpdatesForm_Load(object sender, EventArgs e)
+        private void Prerequisites_Load(object sender, EventArgs e)
         {
 
         }
 
-        private void SoftwareUpdatesForm_Activated(object sender, EventArgs e)
+        private void Prerequisites_Activated(object sender, EventArgs e)
         {
             CheckPrerequisitesStatus();
         }
@@ -1962,8 +1962,8 @@ namespace DoctorsApplication
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Installation & Support Tools";
             this.WindowState = FormWindowState.Maximized;
-            Activated += new EventHandler(this.SoftwareUpdatesForm_Activated);
-            Load += new EventHandler(this.SoftwareUpdatesForm_Load);
+            Activated += new EventHandler(this.Prerequisites_Activated);
+            Load += new EventHandler(this.Prerequisites_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

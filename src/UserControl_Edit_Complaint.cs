@@ -455,14 +455,14 @@ namespace DoctorsApplication
                                     "The total fees cannot be less than the Rs " + paid.ToString("N2", CultureInfo.InvariantCulture) +
                                     " already received.\n\nRemove the extra payment first.");
 
-                            decimal cost = fee - FeeLedger.AutoTotal(con, tx, Cid);
+                            decimal feeAdjustment = fee - FeeLedger.AutoTotal(con, tx, Cid);
 
                             using (SqlCommand cmd = new SqlCommand(
                                 "update Complaint set ChiefComplaint = @c, C_date = @d, FeeAdjustment = @adj where C_id = @id", con, tx))
                             {
                                 cmd.Parameters.Add("@c", SqlDbType.NVarChar, -1).Value = txtComplaint.Text.Trim();
                                 cmd.Parameters.Add("@d", SqlDbType.Date).Value = dateTimePicker1.Value.Date;
-                                cmd.Parameters.Add("@adj", SqlDbType.Money).Value = cost;
+                                cmd.Parameters.Add("@adj", SqlDbType.Money).Value = feeAdjustment;
                                 cmd.Parameters.Add("@id", SqlDbType.Int).Value = Cid;
                                 cmd.ExecuteNonQuery();
                             }

@@ -115,12 +115,12 @@ namespace DoctorsApplication
             {
                 if (billId == 0)
                 {
-                    int partyId = 0;
+                    int patientId = 0;
                     using (SqlCommand cmd = new SqlCommand("SELECT P_id FROM dbo.Complaint WHERE C_id = @c", con, tx))
                     {
                         cmd.Parameters.Add("@c", SqlDbType.Int).Value = complaintId;
                         object v = cmd.ExecuteScalar();
-                        if (v != null && v != DBNull.Value) partyId = Convert.ToInt32(v);
+                        if (v != null && v != DBNull.Value) patientId = Convert.ToInt32(v);
                     }
 
                     using (SqlCommand cmd = new SqlCommand("SELECT ISNULL(MAX(MedicineBillId), 0) + 1 FROM dbo.MedicineBills WITH (UPDLOCK, HOLDLOCK)", con, tx))
@@ -131,7 +131,7 @@ namespace DoctorsApplication
                         + "VALUES (@b, @p, @c, @d, @t, @v, 1)", con, tx))
                     {
                         cmd.Parameters.Add("@b", SqlDbType.Int).Value = billId;
-                        cmd.Parameters.Add("@p", SqlDbType.Int).Value = partyId;
+                        cmd.Parameters.Add("@p", SqlDbType.Int).Value = patientId;
                         cmd.Parameters.Add("@c", SqlDbType.Int).Value = complaintId;
                         cmd.Parameters.Add("@d", SqlDbType.DateTime).Value = day;
                         cmd.Parameters.Add("@t", SqlDbType.Money).Value = total;

@@ -61,7 +61,7 @@ namespace DoctorsApplication
             this.btnDailyPayments.Text = "Payments";
             this.btnDailyPayments.UseVisualStyleBackColor = false;
             this.btnDailyPayments.Click += new System.EventHandler(this.btnDailyPayments_Click);
-            this.btnDailyPayments.Enter += new System.EventHandler(this.btnTrends_Enter);
+            this.btnDailyPayments.Enter += new System.EventHandler(this.Tab_Enter);
             // 
             // btnTrends
             // 
@@ -80,7 +80,7 @@ namespace DoctorsApplication
             this.btnTrends.Text = "Trends";
             this.btnTrends.UseVisualStyleBackColor = false;
             this.btnTrends.Click += new System.EventHandler(this.btnTrends_Click);
-            this.btnTrends.Enter += new System.EventHandler(this.btnTrends_Enter);
+            this.btnTrends.Enter += new System.EventHandler(this.Tab_Enter);
             // 
             // btnReport
             // 
@@ -99,7 +99,7 @@ namespace DoctorsApplication
             this.btnReport.Text = "Monthly / Yearly";
             this.btnReport.UseVisualStyleBackColor = false;
             this.btnReport.Click += new System.EventHandler(this.btnReport_Click);
-            this.btnReport.Enter += new System.EventHandler(this.btnTrends_Enter);
+            this.btnReport.Enter += new System.EventHandler(this.Tab_Enter);
             // 
             // btnOverview
             // 
@@ -118,7 +118,7 @@ namespace DoctorsApplication
             this.btnOverview.Text = "Overview";
             this.btnOverview.UseVisualStyleBackColor = false;
             this.btnOverview.Click += new System.EventHandler(this.btnOverview_Click);
-            this.btnOverview.Enter += new System.EventHandler(this.btnTrends_Enter);
+            this.btnOverview.Enter += new System.EventHandler(this.Tab_Enter);
             // 
             // ReportPanel
             // 

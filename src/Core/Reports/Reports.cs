@@ -107,7 +107,7 @@ namespace DoctorsApplication
             ss.Show();
         }
 
-        private void btnTrends_Enter(object sender, EventArgs e)
+        private void Tab_Enter(object sender, EventArgs e)
         {
             SelectTab((Button)sender);
         }
