@@ -441,7 +441,7 @@ namespace DoctorsApplication
         private static Button TealButton(string name, string text, int x, int y, int width)
         {
             Button b = new Button();
-            b.BackColor = Color.FromArgb(15, 118, 110);
+            b.BackColor = Teal;
             b.Cursor = Cursors.Hand;
             b.FlatStyle = FlatStyle.Flat;
             b.FlatAppearance.BorderSize = 0;
