@@ -474,7 +474,7 @@ namespace DoctorsApplication
                             q.Parameters.Add("@C_id", SqlDbType.Int).Value = complaintId;
                             q.Parameters.Add("@cd_date", SqlDbType.Date).Value = visitDate;
                             q.Parameters.Add("@fees", SqlDbType.Money).Value = fee;
-                            q.Parameters.Add("@bp", SqlDbType.NVarChar, 20).Value = bp.Length > 0 ? (object)bp : (object)DBNull.Value;
+                            q.Parameters.Add("@bp", SqlDbType.NVarChar, 20).Value = bp.Length > 0 ? (object)bp : DBNull.Value;
                             q.Parameters.Add("@pulse", SqlDbType.Int).Value = pulse;
                             q.Parameters.Add("@temp", SqlDbType.Decimal).Precision = 4;
                             q.Parameters["@temp"].Scale = 1;

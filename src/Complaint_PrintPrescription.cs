@@ -164,7 +164,7 @@ namespace DoctorsApplication
                 {
                     new SqlDataAdapter("select * from HospitalDetails", sqlCon).Fill(dtHospital);
                     var docCmd = new SqlCommand("select * from Doctors where DoctorId=@id", sqlCon);
-                    docCmd.Parameters.AddWithValue("@id", Convert.ToInt32(Properties.Settings.Default.selectedDoctorId));
+                    docCmd.Parameters.AddWithValue("@id", Properties.Settings.Default.selectedDoctorId);
                     new SqlDataAdapter(docCmd).Fill(dtDoctors);
                 }
 

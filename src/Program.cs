@@ -44,7 +44,7 @@ namespace DoctorsApplication
                 ProductName                  = "Doctor Application",
                 LicenseFileName              = "license_doctorapplication.dat",
                 ProductLogo                  = () => new System.Drawing.Bitmap(
-                                                   (System.Drawing.Image)Properties.Resources.doctorapplogo),
+                                                   Properties.Resources.doctorapplogo),
                 StorageLocationChanged       = (path) =>
                 {
                     DoctorsApplication.Properties.Settings.Default.StorageLocation = path;

@@ -310,7 +310,7 @@ namespace SqlServerStandIn
                 Match m = rx.Match(Str(a[1]));
                 return m.Success ? (long)(m.Index + 1) : 0L;
             }, true);
-            F("tsql_replicate", a => a[0] == null || a[1] == null || (long)Convert.ToInt64(a[1], Inv) < 0 ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1], Inv))), true);
+            F("tsql_replicate", a => a[0] == null || a[1] == null || Convert.ToInt64(a[1], Inv) < 0 ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1], Inv))), true);
             F("tsql_reverse", a => a[0] == null ? null : new string(Str(a[0]).Reverse().ToArray()), true);
             F("tsql_stuff", a =>
             {
