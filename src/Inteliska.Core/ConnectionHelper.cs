@@ -100,10 +100,24 @@ namespace Inteliska.Core
                 Exec(con, "CREATE DATABASE " + QuoteName(database));
             }
 
-            using (SqlConnection con = new SqlConnection(connectionString))
+            try
             {
-                con.Open();
-                foreach (string batch in SchemaBatches()) Exec(con, batch);
+                using (SqlConnection con = new SqlConnection(connectionString))
+                {
+                    con.Open();
+                    foreach (string batch in SchemaBatches()) Exec(con, batch);
+                }
+            }
+            catch
+            {
+                // a half-built database would be taken as ready on the next run: drop it, so that run builds it again
+                SqlConnection.ClearAllPools();
+                using (SqlConnection con = new SqlConnection(MasterOf(connectionString)))
+                {
+                    con.Open();
+                    Exec(con, "DROP DATABASE " + QuoteName(database));
+                }
+                throw;
             }
             return true;
         }

@@ -61,6 +61,11 @@ namespace DoctorsApplication.Tests
         {
             NewComputer(Standalone);
             Properties.Settings.Default.PCType = "";
+            // a schema that could not be run leaves no half-built database behind: the next start builds it
+            string script = CoreConfig.Settings.SchemaScriptFileName;
+            CoreConfig.Settings.SchemaScriptFileName = "missing.sql";
+            try { Assert.Throws<FileNotFoundException>(() => ConnectionHelper.GetConnectionString()); }
+            finally { CoreConfig.Settings.SchemaScriptFileName = script; }
 
             string hash = (string)Scalar("select PasswordHash from Users where Username = 'admin'");
             Assert.True(PasswordHasher.Verify("admin", hash));
