@@ -164,23 +164,23 @@ namespace DoctorsApplication
             else
             {
                 SqlConnection cs = new SqlConnection(ConnectionHelper.GetConnectionString());
-                cs.Open();
-                int max = 0;
-                SqlCommand cmd = new SqlCommand("select max(MethodId) from Methods", cs);
-                SqlCommand cmd1 = new SqlCommand("select count(MethodId) from Methods", cs);
-                int n = (int)cmd1.ExecuteScalar();
-                if (n > 0)
-                {
-                    max = (int)cmd.ExecuteScalar();
-                }
-
-                max = max + 1;
-
-                SqlCommand cmd3 = new SqlCommand("insert into [Methods] (MethodId,MethodName) Values(@MethodId,@MehodName)", cs);
-                cmd3.Parameters.AddWithValue("@MethodId", max);
-                cmd3.Parameters.AddWithValue("@MehodName", txtAddMethods.Text);
                 try
                 {
+                    cs.Open();
+                    int max = 0;
+                    SqlCommand cmd = new SqlCommand("select max(MethodId) from Methods", cs);
+                    SqlCommand cmd1 = new SqlCommand("select count(MethodId) from Methods", cs);
+                    int n = (int)cmd1.ExecuteScalar();
+                    if (n > 0)
+                    {
+                        max = (int)cmd.ExecuteScalar();
+                    }
+
+                    max = max + 1;
+
+                    SqlCommand cmd3 = new SqlCommand("insert into [Methods] (MethodId,MethodName) Values(@MethodId,@MehodName)", cs);
+                    cmd3.Parameters.AddWithValue("@MethodId", max);
+                    cmd3.Parameters.AddWithValue("@MehodName", txtAddMethods.Text);
                     cmd3.ExecuteNonQuery();
                     AutoClosingMessageBox.Show("Saved Successfully", "Application", 1000);
                     txtAddMethods.Text = "";

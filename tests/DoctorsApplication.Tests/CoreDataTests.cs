@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Inteliska.Core;
 using Xunit;
 
@@ -71,6 +74,40 @@ namespace DoctorsApplication.Tests
             Assert.True(PasswordHasher.Verify("admin", hash));
             Assert.False(PasswordHasher.Verify("Admin", hash));
             Assert.Equal(0, (int)Scalar("select count(*) from Patient"));
+        }
+
+        [Fact]
+        public void InstructionIsAddedAndAStoppedServerIsReported()
+        {
+            NewComputer(Standalone);
+            List<string> said = new List<string>();
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Medicines_Methods)).ToList())
+                {
+                    said.Add(f.Text + ": " + f.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault());
+                    f.Close();
+                }
+            };
+            answer.Start();
+            using (Medicines_Methods methods = new Medicines_Methods())
+            {
+                methods.Show();
+                TextBox name = (TextBox)methods.Controls.Find("txtAddMethods", true)[0];
+                Button add = (Button)methods.Controls.Find("btnAdd", true)[0];
+                name.Text = "After meals";
+                add.PerformClick();
+                Assert.Equal("After meals", Scalar("select MethodName from Methods where MethodId = 1"));
+
+                other.Dispose();
+                other = null;
+                name.Text = "Before meals";
+                add.PerformClick();
+            }
+            answer.Dispose();
+            Assert.Equal("Application: Saved Successfully", said[0]);
+            Assert.StartsWith("Error: ", said[1]);
         }
 
         [Fact]
